@@ -1,7 +1,6 @@
 using System;
 using Degree_Model;
 using MySql.Data.MySqlClient;
-using Degree_Common;
 
 namespace Degree_Logic
 {

@@ -6,8 +6,6 @@ namespace Degree_Logic
 {
     public partial class DegreeInfoManager
     {
-        Obtatix_SQLHelper helper = new Obtatix_SQLHelper();//操作数据库
-        CodeManager cmr = new CodeManager();
 
         #region 导入学位信息
         /// <summary>

@@ -6,10 +6,8 @@ using Degree_Model;
 
 namespace Degree_Logic
 {
-    public class DegreeInfoManager   ///学位办实现对数据库操作的类
+    public partial class DegreeInfoManager   ///学位办实现对数据库操作的类
     {
-        Obtatix_SQLHelper helper;
-        CodeManager cmr;
 
    
 

@@ -6,10 +6,8 @@ namespace Degree_Logic
     /// <summary>
     /// 学位信息管理类
     /// </summary>
-    public class DegreeInfoManager
+    public partial class DegreeInfoManager
     {
-        private Obtatix_SQLHelper helper;
-        private CodeManager cmr;
 
         /// <summary>
         /// 更新学位基本信息

@@ -6,11 +6,8 @@ namespace Degree_Logic
     /// <summary>
     /// 学位数据信息类
     /// </summary>
-    public class DegreeInfoManager
+    public partial class DegreeInfoManager
     {
-        Obtatix_SQLHelper helper;
-        int pageCount;//总页数
-        public int SelectCount;//符合条件的数据的总条数
         /// <summary>
         /// 分页查询
         /// </summary>

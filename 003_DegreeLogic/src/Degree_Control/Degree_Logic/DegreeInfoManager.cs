@@ -9,10 +9,8 @@ namespace Degree_Logic
     /// <summary>
     /// 数据业务层
     /// </summary>
-    public class DegreeInfoManager
+    public partial class DegreeInfoManager
     {
-        Obtatix_SQLHelper helper = new Obtatix_SQLHelper(Currency.ConnString);
-        CodeManager cmr = new CodeManager();
 
         /// <summary>
         /// 新增学制

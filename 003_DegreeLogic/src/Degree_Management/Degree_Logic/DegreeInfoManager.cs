@@ -7,8 +7,6 @@ namespace Degree_Logic
 {
     public partial class DegreeInfoManager
     {
-        private Obtatix_SQLHelper helper;   //数据库辅助操作对象
-        private CodeManager cmr; //代码管理层对象
         //添加信息
         public bool AddMaster(Degree_Model.MasterInfo model, int flag)
         {

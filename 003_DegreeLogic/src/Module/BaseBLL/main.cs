@@ -1,11 +1,8 @@
 using System;
-using Degree_DBHelper;
 using Degree_Model;
 
 namespace Degree_Logic {
 	public partial class DegreeInfoManager {
-		private Obtatix_SQLHelper helper;
-		private CodeManager cmr;
 
 		#region 同等学力
 		public bool Up_TogerMaster(CoequalitymasterInfo model) {

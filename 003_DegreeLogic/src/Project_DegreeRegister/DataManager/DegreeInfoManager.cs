@@ -11,8 +11,6 @@ namespace Degree_Logic
     {
 
 
-        private Obtatix_SQLHelper helper;
-        private CodeManager cmr;
 
         /// <summary>
         /// 更新硕士学位记录

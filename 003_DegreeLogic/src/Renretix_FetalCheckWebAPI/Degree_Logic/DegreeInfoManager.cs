@@ -1,7 +1,6 @@
 using Degree_Model;
 using MySql.Data.MySqlClient;
 using System;
-using Renretix_Obtatix;
 
 namespace Degree_Logic
 {
@@ -12,8 +11,6 @@ namespace Degree_Logic
     {
 
 
-        Obtatix_SQLHelper helper;
-        CodeManager cmr;
         /// <summary>
         /// 更新同等学力博士信息
         /// </summary>

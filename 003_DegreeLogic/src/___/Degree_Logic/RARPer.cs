@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.IO;
-using Degree_Model.WorkModel;
 namespace Degree_Logic
 {
     /// <summary>

@@ -4,8 +4,6 @@ namespace Degree_Logic
 {
     public partial class DegreeInfoManager
     {
-        Obtatix_SQLHelper helper;
-        CodeManager cmr;
 
         /// <summary>
         /// <para/>更新博士生信息

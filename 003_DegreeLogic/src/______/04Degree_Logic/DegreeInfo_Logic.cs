@@ -9,13 +9,9 @@ namespace Degree_Logic
     public partial class DegreeInfoManager
     {
         //数据库底层对象
-        private Obtatix_SQLHelper helper;
         //代码管理器
-        private CodeManager cmr;
         //总页数
-        private int pageCount;
         //查询总数
-        public int SelectCount;
 
         public bool Up_TeacherMaster(TeachermasterInfo model)
         {
@@ -247,15 +243,6 @@ namespace Degree_Logic
             }
             return codes;
 
-        }
-
-        private static string EscapeSql(string text)
-        {
-            if (text == null)
-            {
-                return null;
-            }
-            return text.Replace("\\", "\\\\").Replace("'", "''");
         }
 
 

@@ -9,8 +9,6 @@ namespace Degree_Logic
          //报认数据业务处理
          public partial class DegreeInfoManager
          {
-                  Obtatix_SQLHelper helper = new Obtatix_SQLHelper();
-                  CodeManager cmr = new CodeManager();
 
                   //修改学生
                   public bool Up_Scholar(Degree_Model.XuesInfo model)

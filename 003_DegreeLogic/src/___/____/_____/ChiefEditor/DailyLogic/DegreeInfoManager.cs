@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Degree_Model;
-using Degree_DBUtility;
 
 namespace Degree_Logic
 {
@@ -10,8 +9,6 @@ namespace Degree_Logic
 	/// </summary>
 	public partial class DegreeInfoManager
 	{
-		Obtatix_SQLHelper  helper = new Obtatix_SQLHelper();
-		CodeManager cmr = new CodeManager();
 
 	/// <summary>
 		/// 存储导师信息

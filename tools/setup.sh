@@ -1,0 +1,12 @@
+#!/usr/bin/env bash
+# 在新机器上安装构建、测试与运行所需的 Debian 软件包（mono、Xvfb、MariaDB 等）。
+set -euo pipefail
+need=()
+command -v mono >/dev/null || need+=(mono-devel)
+command -v xvfb-run >/dev/null || need+=(xvfb xauth)
+command -v mariadbd >/dev/null || need+=(mariadb-server mariadb-client)
+if [ ${#need[@]} -gt 0 ]; then
+    export DEBIAN_FRONTEND=noninteractive
+    apt-get update -qq
+    apt-get install -y -qq "${need[@]}" >/dev/null
+fi
