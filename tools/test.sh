@@ -2,6 +2,8 @@
 # 安装所需软件、构建全部项目、启动测试数据库，并在 Xvfb 下用 mono 运行 xunit 测试。
 # 最后一行输出“N passed, N failed”；任何构建错误或失败的测试都使退出码非零。
 set -euo pipefail
+# 程序按中文 Windows 的区域设置写成（日期格式 2010/7/1）
+export LANG=zh_CN.UTF-8
 root=$(cd "$(dirname "$0")/.." && pwd)
 cd "$root"
 bash tools/setup.sh

@@ -261,7 +261,6 @@ namespace AxCELL50LibU
         private void SelectDropItem(int col, int row, string text)
         {
             SetCellString(col, row, 0, text);
-            if (ChangeCell != null) ChangeCell(this, new _DCell2000Events_ChangeCellEvent(col, row, text));
             if (DropCellSelected != null) DropCellSelected(this, new _DCell2000Events_DropCellSelectedEvent(col, row));
         }
 

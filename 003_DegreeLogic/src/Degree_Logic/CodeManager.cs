@@ -307,7 +307,7 @@ namespace Degree_Logic
         /// <returns></returns>
         public string GetSingleName(string code, int n)
         {
-            string strSql = "select Code,CodeName from codetable where Code='" + EscapeSql(code) + "'and length(Code)=" + n + " order by Code";
+            string strSql = "select CodeName from codetable where Code='" + EscapeSql(code) + "'and length(Code)=" + n + " order by Code";
             return helper.GetSingle(strSql).ToString();
         }
 
@@ -319,7 +319,7 @@ namespace Degree_Logic
         /// <returns></returns>
         public string GetSingleName(string strSort, string code)
         {
-            string strSql = "select Code,CodeName from codetable where Code='" + EscapeSql(code) + "'and CodeSort='" + EscapeSql(strSort) + "' order by Code";
+            string strSql = "select CodeName from codetable where Code='" + EscapeSql(code) + "'and CodeSort='" + EscapeSql(strSort) + "' order by Code";
             return helper.GetSingle(strSql).ToString();
         }
 

@@ -228,11 +228,11 @@ namespace Degree_Logic
                     _isUnRar = true;
                     if (copid == "historydate")
                     {
-                        zip.UnZip(updataFilePath, Application.StartupPath + "\\temp\\" + copid + "\\");
+                        zip.UnZip(updataFilePath, Application.StartupPath + "/temp/" + copid + "/");
                     }
                     else
                     {
-                        zip.unRAR(Application.StartupPath + "\\temp\\" + copid + "\\", path + "\\", updataFilePath);
+                        zip.unRAR(Application.StartupPath + "/temp/" + copid + "/", path + "\\", updataFilePath);
                     }
 
                     _isUnRar = false;
@@ -240,7 +240,7 @@ namespace Degree_Logic
                     //从工具包提供的filelist中提出文件名
                     ArrayList fl = new System.Collections.ArrayList();
                     string mystr = "";
-                    using (StreamReader SR = new StreamReader(Application.StartupPath + "\\temp\\" + copid + "\\" + "FileList.txt"))
+                    using (StreamReader SR = new StreamReader(Application.StartupPath + "/temp/" + copid + "/" + "FileList.txt"))
                     {
                         while ((mystr = SR.ReadLine()) != null)
                         {
@@ -267,7 +267,7 @@ namespace Degree_Logic
                         string currentstr = (copid == "historydate") ? "storage" : "";
                         //xml数据导入数据库表格中
                         rows = rows + XMLDataToDataBase(currentstr+ss.Substring(0, ss.LastIndexOf('_')),
-                            Application.StartupPath + "\\temp\\" + copid + "\\" + ss,Application.StartupPath+"\\xmlschema\\"+lowOrup+"\\"+ss.Substring(0, ss.LastIndexOf('_'))+"schema.dat");
+                            Application.StartupPath + "/temp/" + copid + "/" + ss,Application.StartupPath+"/xmlschema/"+lowOrup+"/"+ss.Substring(0, ss.LastIndexOf('_'))+"schema.dat");
                         
                         log.Debug("开始导入 " + _currentCop + " " + ss + " !\r\n");
                         _currentProgress = i + 1;
@@ -279,8 +279,8 @@ namespace Degree_Logic
                         }
 
                     }
-                    System.IO.Directory.Delete(Application.StartupPath + "\\temp\\" + copid, true);
-                    log.Debug("删除临时目录" + Application.StartupPath + "\\temp\\" + copid + "\r\n");
+                    System.IO.Directory.Delete(Application.StartupPath + "/temp/" + copid, true);
+                    log.Debug("删除临时目录" + Application.StartupPath + "/temp/" + copid + "\r\n");
                 }
                 else
                 {
@@ -337,10 +337,10 @@ namespace Degree_Logic
             {
                 path = filepaths[i].Substring(0, filepaths[i].LastIndexOf('\\'));
                 Name = filepaths[i].Substring(filepaths[i].LastIndexOf('\\') + 1);
-                zip.unRARFile(Application.StartupPath + "\\temp", path, Name, "configure.txt");
-                if (File.Exists(Application.StartupPath + "\\temp\\" + "configure.txt"))
+                zip.unRARFile(Application.StartupPath + "/temp", path, Name, "configure.txt");
+                if (File.Exists(Application.StartupPath + "/temp/" + "configure.txt"))
                 {
-                    StreamReader SRconfige = new StreamReader(Application.StartupPath + "\\temp\\" + "configure.txt");
+                    StreamReader SRconfige = new StreamReader(Application.StartupPath + "/temp/" + "configure.txt");
                     configCode = SRconfige.ReadLine().Trim();
                     configSchoolName = SRconfige.ReadLine();
                     codeTemplateVer = SRconfige.ReadLine();
@@ -383,7 +383,7 @@ namespace Degree_Logic
                     {
                         errmsg = errmsg + configCode + "的上报文件(" + Name + ")" + "  不是本单位的数据,不能被加入到列表当中!\n\n";
                     }
-                    File.Delete(Application.StartupPath + "\\temp\\" + "configure.txt");
+                    File.Delete(Application.StartupPath + "/temp/" + "configure.txt");
                 }
                 else
                 {
@@ -405,17 +405,17 @@ namespace Degree_Logic
                     string path = colllcetPath.Substring(0, colllcetPath.LastIndexOf('\\'));
                     //解压文件colllcetPath到临时目录下
                     _isUnRar = true;
-                    if (!System.IO.Directory.Exists(Application.StartupPath + "\\TempCollect\\"))
+                    if (!System.IO.Directory.Exists(Application.StartupPath + "/TempCollect/"))
                     {
-                        System.IO.Directory.CreateDirectory(Application.StartupPath + "\\TempCollect\\");
+                        System.IO.Directory.CreateDirectory(Application.StartupPath + "/TempCollect/");
                     }
-                    zip.unRAR(Application.StartupPath + "\\TempCollect\\", path + "\\", colllcetPath);
+                    zip.unRAR(Application.StartupPath + "/TempCollect/", path + "\\", colllcetPath);
                     _isUnRar = false;
                     //获取文件名
                     //从工具包提供的filelist中提出文件名
                     ArrayList fl = new System.Collections.ArrayList();
                     string mystr = "";
-                    using (StreamReader SR = new StreamReader(Application.StartupPath + "\\TempCollect\\FileList.txt"))
+                    using (StreamReader SR = new StreamReader(Application.StartupPath + "/TempCollect/FileList.txt"))
                     {
                         while ((mystr = SR.ReadLine()) != null)
                         {
@@ -447,8 +447,8 @@ namespace Degree_Logic
                             _alltime = "全部汇总完毕大约需要" + h.ToString() + "分钟的时间!";
                         }
                     }
-                    System.IO.Directory.Delete(Application.StartupPath + "\\TempCollect\\", true);
-                    log.Debug("删除临时目录" + Application.StartupPath + "\\TempCollect\\\r\n");
+                    System.IO.Directory.Delete(Application.StartupPath + "/TempCollect/", true);
+                    log.Debug("删除临时目录" + Application.StartupPath + "/TempCollect/\r\n");
                 }
                 else
                 { 
@@ -474,11 +474,11 @@ namespace Degree_Logic
                     string path = colllcetPath.Substring(0, colllcetPath.LastIndexOf('\\'));
 
                     _isUnRar = true;
-                    if (!System.IO.Directory.Exists(Application.StartupPath + "\\TempCollect"))
+                    if (!System.IO.Directory.Exists(Application.StartupPath + "/TempCollect"))
                     {
-                        System.IO.Directory.CreateDirectory(Application.StartupPath + "\\TempCollect");
+                        System.IO.Directory.CreateDirectory(Application.StartupPath + "/TempCollect");
                     }
-                    zip.unRAR(Application.StartupPath + "\\TempCollect\\", path + "\\", colllcetPath);
+                    zip.unRAR(Application.StartupPath + "/TempCollect/", path + "\\", colllcetPath);
 
                     return true;
                 }
@@ -502,13 +502,13 @@ namespace Degree_Logic
 
             Name = selectpath.Substring(selectpath.LastIndexOf("\\") + 1);
 
-            if (File.Exists(Application.StartupPath + "\\TempCollect\\" + "configure.txt"))
+            if (File.Exists(Application.StartupPath + "/TempCollect/" + "configure.txt"))
             {
                 string locCode = coll.SelectXML(0).Trim();
                 string locCodeTempVer = coll.SelectXML(5).Trim();
                 string locCodeTemDegVer = coll.SelectXML(6).Trim();
 
-                StreamReader SRconfige = new StreamReader(Application.StartupPath + "\\TempCollect\\" + "configure.txt");
+                StreamReader SRconfige = new StreamReader(Application.StartupPath + "/TempCollect/" + "configure.txt");
                 configCode = SRconfige.ReadLine().Trim();
                 configSchoolName = SRconfige.ReadLine();
                 codeTemplateVer = SRconfige.ReadLine();
@@ -550,7 +550,7 @@ namespace Degree_Logic
                 {
                     errmsg = errmsg + configCode + "的上报文件(" + Name + ")" + "  不是本单位的数据,不能被加入到列表当中!\n\n";
                 }
-                File.Delete(Application.StartupPath + "\\TempCollect\\configure.txt");
+                File.Delete(Application.StartupPath + "/TempCollect/configure.txt");
             }
             else
             {
@@ -575,9 +575,9 @@ namespace Degree_Logic
                 if (backMsg.Trim() != "")//判断是否符合条件
                 {
                     //删除临时目录
-                    if (System.IO.Directory.Exists(Application.StartupPath + "\\TempCollect"))
+                    if (System.IO.Directory.Exists(Application.StartupPath + "/TempCollect"))
                     {
-                        System.IO.Directory.Delete(Application.StartupPath + "\\TempCollect", true);
+                        System.IO.Directory.Delete(Application.StartupPath + "/TempCollect", true);
                     }
                     return backMsg;
                 }
@@ -586,7 +586,7 @@ namespace Degree_Logic
             //从工具包提供的filelist中提出文件名
             ArrayList fl = new System.Collections.ArrayList();
             string mystr = "";
-            using (StreamReader SR = new StreamReader(Application.StartupPath + "\\TempCollect\\FileList.txt"))
+            using (StreamReader SR = new StreamReader(Application.StartupPath + "/TempCollect/FileList.txt"))
             {
                 while ((mystr = SR.ReadLine()) != null)
                 {
@@ -620,7 +620,7 @@ namespace Degree_Logic
                 {
                     string filename = fl[i].ToString();
                     string tableName = filename.Substring(0, filename.LastIndexOf('_'));
-                    rows = rows + XMLToDataBase(tableName,Application.StartupPath + "\\TempCollect\\" + filename, Application.StartupPath + "\\XmlSchema\\XmlSchema_" + tableName + ".xml");
+                    rows = rows + XMLToDataBase(tableName,Application.StartupPath + "/TempCollect/" + filename, Application.StartupPath + "/XmlSchema/XmlSchema_" + tableName + ".xml");
                     Nownum = i + 1;
                 }
                 string[] strCollectInfo = new string[3];
@@ -640,9 +640,9 @@ namespace Degree_Logic
                 
 
                 //删除临时目录
-                if (System.IO.Directory.Exists(Application.StartupPath + "\\TempCollect"))
+                if (System.IO.Directory.Exists(Application.StartupPath + "/TempCollect"))
                 {
-                    System.IO.Directory.Delete(Application.StartupPath + "\\TempCollect", true);
+                    System.IO.Directory.Delete(Application.StartupPath + "/TempCollect", true);
                 }
                 backMsg = "共汇总出：" + rows + "条数据";
                 return backMsg; 

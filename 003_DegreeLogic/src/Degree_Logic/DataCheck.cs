@@ -713,7 +713,7 @@ namespace Degree_Logic
             try
             {
                 string colname = "ID,";
-                string valadatorPath = Application.StartupPath + "\\ValadatorConfigs\\" + tableName + ".xml";
+                string valadatorPath = Application.StartupPath + "/ValadatorConfigs/" + tableName + ".xml";
                 XmlDocument doc = new XmlDocument();                  //xml文档实例化
                 doc.Load(valadatorPath);                             //xml文档路径
 
@@ -1430,7 +1430,7 @@ namespace Degree_Logic
             XmlDocument doc = new XmlDocument();
             XmlNode root = doc.DocumentElement;
 
-            string othercontent = System.IO.File.ReadAllText(Application.StartupPath + "\\other.dat");
+            string othercontent = System.IO.File.ReadAllText(Application.StartupPath + "/other.dat");
             string outputxml = de.DecodeBase64("utf-8", othercontent);
 
 

@@ -286,7 +286,7 @@ namespace Degree_Logic
                              int coequalpolity = 0;
                              int teacherpolity = 0;
 
-                             sql = "select count(*) from masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "' and PolityCode = '1' and PolityCode <> ''";
+                             sql = "select count(*) from masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "' and PolityCode = '01' and PolityCode <> ''";
                              string sql17 = "select count(*) from coequalitymasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "' and PolityCode ='01'";
                              string sql27 = "select count(*) from teachermasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "' and PolityCode ='01'";
                              basepolity = Convert.ToInt32(ysql.GetSingle(sql));

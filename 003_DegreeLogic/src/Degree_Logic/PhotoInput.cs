@@ -72,7 +72,7 @@ namespace Degree_Logic
                 DataTable dtStu = ysql.SelectDataBase("Select * from " + getTableName(_currentTableName));
                 if (dtStu.Rows.Count>0)
                 {
-                    using (StreamWriter sw = new StreamWriter(Application .StartupPath +"\\PhtotLog.txt"))
+                    using (StreamWriter sw = new StreamWriter(Application .StartupPath +"/PhtotLog.txt"))
                     {
                         this._currentAllProgres = dtStu.Rows.Count;
                         for (int j = 0; j < dtStu.Rows.Count; j++)
@@ -217,7 +217,7 @@ namespace Degree_Logic
             string result = "";
             XmlDocument doc = new XmlDocument();
 
-            doc.Load(Application.StartupPath + "\\xmlData\\RuleFields.xml");
+            doc.Load(Application.StartupPath + "/xmlData/RuleFields.xml");
             XmlNode X1 = doc.DocumentElement;
 
             foreach (XmlNode item in X1.ChildNodes)

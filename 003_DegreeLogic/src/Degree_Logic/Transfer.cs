@@ -127,7 +127,7 @@ namespace Degree_Logic
             yesErrMsg = "";
             string errmsg = "";
             XmlDataDocument xmldoc = new XmlDataDocument();
-            xmldoc.Load(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[n] + ".xml");
+            xmldoc.Load(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[n] + ".xml");
 
             XmlNode xn = xmldoc.SelectSingleNode("Confgs");
             XmlNode node = xn.FirstChild;
@@ -266,7 +266,7 @@ namespace Degree_Logic
                         }
                     }
 
-                    string XMLPath = Application.StartupPath + "\\Transfer\\" + Currency.EduceDBFName[n] + ".xml";
+                    string XMLPath = Application.StartupPath + "/Transfer/" + Currency.EduceDBFName[n] + ".xml";
                     XmlDocument xDoc = new XmlDocument();
                     xDoc.Load(XMLPath);
                     XmlNode xnode = xDoc.SelectSingleNode("ColumnsInfo");
@@ -4105,9 +4105,9 @@ namespace Degree_Logic
             {
                 three = "三．导入的数据出现的警告（包括数据不完整）\r\n";
             }
-            if (!Directory.Exists(Application.StartupPath + "\\信息报告"))
+            if (!Directory.Exists(Application.StartupPath + "/信息报告"))
             {
-                Directory.CreateDirectory(Application.StartupPath + "\\信息报告");
+                Directory.CreateDirectory(Application.StartupPath + "/信息报告");
             }
             string errMsg = "";
 
@@ -4116,7 +4116,7 @@ namespace Degree_Logic
                 errMsg = errRow + errCatch;
 
             }
-            reportpath = Application.StartupPath + "\\信息报告\\文件转录的错误信息" + DateTime.Now.ToShortDateString() + "_" + Currency.Chinese[n] + ".txt";
+            reportpath = Application.StartupPath + "/信息报告/文件转录的错误信息" + DateTime.Now.ToString("yyyy-MM-dd") + "_" + Currency.Chinese[n] + ".txt";
             Currency.SaveErrorMessage(reportpath, one + two + three + errCol + errMsg);
             return true;
 

@@ -16,7 +16,7 @@ namespace Degree_Logic
         public void RARsave(string patch, string rarPatch, string rarName, string zhus)
         {
             //创建Rar.exe程序所在路径
-            string _Rar = Application.StartupPath + "\\Rar.exe";
+            string _Rar = Application.StartupPath + "/Rar.exe";
 
             try
             {
@@ -52,7 +52,7 @@ namespace Degree_Logic
         }
         public void RARsave(string patch, string rarPatch, string rarName)
         {
-            string _Rar = Application.StartupPath + "\\Rar.exe";
+            string _Rar = Application.StartupPath + "/Rar.exe";
             try
             {
                 if (!Directory.Exists(rarPatch))
@@ -98,7 +98,7 @@ namespace Degree_Logic
         public string unRAR(string unRarPatch, string rarPatch, string rarName)
         {
             //初始化Rar.exe程序所在的路径　　
-            string _Rar = Application.StartupPath + "\\Rar.exe";　　
+            string _Rar = Application.StartupPath + "/Rar.exe";　　
             try
             {
                 if(!Directory.Exists(unRarPatch))
@@ -203,7 +203,7 @@ namespace Degree_Logic
         public string unRARFile(string unRarPatch, string rarPatch, string rarName,string fileName)
         {
             //初始化RAR.exe程序所在的路径　　
-            string _Rar = Application.StartupPath + "\\RAR.exe";
+            string _Rar = Application.StartupPath + "/RAR.exe";
             try
             {
                 if (!Directory.Exists(unRarPatch))
@@ -250,7 +250,7 @@ namespace Degree_Logic
         /// <returns></returns>
         public string ReadRarFileInfo(string unRarPatch, string rarPatch, string rarName)
         {
-            string _Rar = Application.StartupPath + "\\Rar.exe";
+            string _Rar = Application.StartupPath + "/Rar.exe";
             try
             {
                 if (!Directory.Exists(unRarPatch))

@@ -9,7 +9,7 @@ namespace Degree_Logic
 	{
 		public bool Checkya=false;//是否压缩完成
 
-		public  string photoPath=Application.StartupPath+"\\photos\\1.jpg";
+		public  string photoPath=Application.StartupPath+"/photos/1.jpg";
 		public  PhotoManager()
 		{
 			
@@ -35,6 +35,7 @@ namespace Degree_Logic
 				{
 					System.Drawing.Image oldimg=System.Drawing.Image.FromFile(path);
 					sm=GetThumbImg(oldimg,180,200);
+					length=(int)sm.Length;
 				}
 				
 				byte[] buf=new byte[length];
@@ -142,6 +143,7 @@ namespace Degree_Logic
 						//压缩图片
 						System.Drawing.Image img=ZhuanImages(myStream);
 						myStream=GetThumbImg(img,180,200);
+						length=(int)myStream.Length;
 						Checkya=true;
 					}//不压缩图片
 					else
@@ -228,7 +230,7 @@ namespace Degree_Logic
 			System.IO.FileInfo file=new FileInfo(photoPath);
 			if(!file.Exists)
 			{
-				System.IO.Directory.CreateDirectory(Application.StartupPath+"\\photos");
+				System.IO.Directory.CreateDirectory(Application.StartupPath+"/photos");
 			}
 			try
 			{

@@ -74,6 +74,7 @@ namespace Degree_Logic {
                 pbar.Maximum = table.Rows.Count;
                 for (int i = 0; i < table.Rows.Count; i++) {
                     pbar.Value = i + 1;
+                    this.model = new Degree_Model.CodeTable();
                     this.model.Code = table.Rows[i]["code"].ToString();
                     this.model.Codename = table.Rows[i]["codename"].ToString();
                     this.model.Description = table.Rows[i]["description"].ToString();
@@ -95,7 +96,7 @@ namespace Degree_Logic {
             if (this.version == "0.0") {
                 return false;
             }
-            this.msg = this.msg + "当前代码库版本号小于或等于升级的代码库版本号";
+            this.msg = this.msg + "当前代码库版本号大于升级的代码库版本号";
             return false;
         }
 

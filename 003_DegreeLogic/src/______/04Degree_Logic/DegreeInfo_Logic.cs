@@ -281,7 +281,7 @@ namespace Degree_Logic
             {
 
                 tempcodeName = colName.Trim() == "by2" ? "by1" : colName + "Code";
-                if ((index == 7 || index == 1) && colName.Trim() == "UnitSort")
+                if ((index == 7 || index == 1 || index == 6) && colName.Trim() == "UnitSort")
                 {
                     tempcodeName = "UnitSoftCode";
                 }

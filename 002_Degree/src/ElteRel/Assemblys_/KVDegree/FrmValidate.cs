@@ -323,7 +323,6 @@ namespace Degree
         {
             if (_autostart)
             {
-                this.SetBtn(this.btnStartCheck);
                 this.btnStartCheck_Click(sender, e);
             }
             DataTable dt = dck.GetErrsTable();

@@ -630,7 +630,7 @@ namespace Degree_Logic
             string sql = "";
             //专业代码相关
             sql = "select count(*) from " + Currency.tableName[n] + " where Name='" + SqlText(m_name) + "' and IdentityID='" + SqlText(id) +
-                "'and specialtyCode='" + SqlText(specialtyID) + "'";
+                "'and GetDegreeSort='" + SqlText(specialtyID) + "'";
             if (Convert.ToInt32(helper.GetSingle(sql)) > 0)
             {
                 return 1;
@@ -673,7 +673,7 @@ namespace Degree_Logic
         {
             string sql;
             sql = "delete from " + Currency.tableName[n] + " where name='"
-                       + SqlText(m_name) + "' and IdentityID='" + SqlText(id) + "' and  specialtyCode='" + SqlText(specialtyID) + "'";
+                       + SqlText(m_name) + "' and IdentityID='" + SqlText(id) + "' and  GetDegreeSort='" + SqlText(specialtyID) + "'";
             return helper.ExecDataWork(sql);
         }
 

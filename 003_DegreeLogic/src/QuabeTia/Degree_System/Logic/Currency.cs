@@ -37,7 +37,7 @@ namespace Degree_Logic
         public static int PrintMode = 0;
         public static int UserType = -1;
         public static string shengName = "";
-        public static string SystemConfigFullName = Application.StartupPath + "\\SystemConfig.xml";
+        public static string SystemConfigFullName = Application.StartupPath + "/SystemConfig.xml";
 
         public bool CheckDate = false;
         public static bool teacherPost = false;
@@ -137,7 +137,7 @@ namespace Degree_Logic
         {
             for (int i = 0; i < tableName.Length; i++)
             {
-                string xmlpath = Application.StartupPath + "\\ValadatorConfigs\\" + tableName[i] + ".xml";
+                string xmlpath = Application.StartupPath + "/ValadatorConfigs/" + tableName[i] + ".xml";
                 XmlDocument xd = new XmlDocument();
                 xd.Load(xmlpath);
                 XmlNode massterNode = xd.SelectSingleNode("Confgs/Singles");
@@ -152,7 +152,7 @@ namespace Degree_Logic
             }
 
             XmlDocument config = new XmlDocument();
-            config.Load(Application.StartupPath + "\\xmlData\\DegreeZsType.xml");
+            config.Load(Application.StartupPath + "/xmlData/DegreeZsType.xml");
             XmlNode temp = config.SelectSingleNode("CertificateInfo");
             for (int i = 0; i < temp.ChildNodes.Count; i++)
             {
@@ -297,7 +297,7 @@ namespace Degree_Logic
                     LoadInit(axl, unit, SetX("UnitSort", n), y);
                     axl.SetCellString(SetX("FinishSchool", 7), y, 0, ConferUnit);
                     LoadInit(axl, cmr.GetCodeName(CodeSort.Studyxings), SetX("Studymode", 7), y);
-                    LoadInit(axl, GetDataTableFromXML(Application.StartupPath + "\\xmlData\\DegreeZsType.xml"), SetX("by1", 7), y);
+                    LoadInit(axl, GetDataTableFromXML(Application.StartupPath + "/xmlData/DegreeZsType.xml"), SetX("by1", 7), y);
 
                     break;
             }
@@ -312,7 +312,7 @@ namespace Degree_Logic
         {
             string info = "";
 
-            string xmlName = Application.StartupPath + "\\BathData\\Bath_" + tableName[n] + ".xml";
+            string xmlName = Application.StartupPath + "/BathData/Bath_" + tableName[n] + ".xml";
             XmlDocument xdoc = new XmlDocument();
             xdoc.Load(xmlName);
             XmlNode root = xdoc.SelectSingleNode("ColMaster");
@@ -345,7 +345,7 @@ namespace Degree_Logic
             else
             {
                 string colName = "";
-                string xmlName = Application.StartupPath + "\\BathData\\Bath_" + tableName[n] + ".xml";
+                string xmlName = Application.StartupPath + "/BathData/Bath_" + tableName[n] + ".xml";
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.Load(xmlName);
                 XmlNode root = xdoc.SelectSingleNode("ColMaster");
@@ -369,7 +369,7 @@ namespace Degree_Logic
         {
             string info = "";
 
-            string xmlName = Application.StartupPath + "\\FileTransfer\\" + EduceDBFName[n] + ".xml";
+            string xmlName = Application.StartupPath + "/FileTransfer/" + EduceDBFName[n] + ".xml";
             XmlDocument xdoc = new XmlDocument();
             xdoc.Load(xmlName);
             XmlNode root = xdoc.SelectSingleNode("ColumnsInfo");
@@ -388,7 +388,7 @@ namespace Degree_Logic
         {
             try
             {
-                string xmlName = Application.StartupPath + "\\ValadatorConfigs\\" + tableName[n] + ".xml";
+                string xmlName = Application.StartupPath + "/ValadatorConfigs/" + tableName[n] + ".xml";
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.Load(xmlName);
                 XmlNode massterNode = xdoc.SelectSingleNode("Confgs/Singles");
@@ -421,7 +421,7 @@ namespace Degree_Logic
         {
             string info = "";
 
-            string xmlName = Application.StartupPath + "\\FileTransfer\\" + EduceDBFName[n] + ".xml";
+            string xmlName = Application.StartupPath + "/FileTransfer/" + EduceDBFName[n] + ".xml";
             XmlDocument xdoc = new XmlDocument();
             xdoc.Load(xmlName);
             XmlNode root = xdoc.SelectSingleNode("ColumnsInfo");
@@ -445,7 +445,7 @@ namespace Degree_Logic
             int x = 0;
             try
             {
-                string xmlName = Application.StartupPath + "\\ValadatorConfigs\\" + tableName[n] + ".xml";
+                string xmlName = Application.StartupPath + "/ValadatorConfigs/" + tableName[n] + ".xml";
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.Load(xmlName);
                 XmlNode massterNode = xdoc.SelectSingleNode("Confgs/Singles");
@@ -483,7 +483,7 @@ namespace Degree_Logic
             }
             try
             {
-                string xmlName = Application.StartupPath + "\\ValadatorConfigs\\" + tableName[n] + ".xml";
+                string xmlName = Application.StartupPath + "/ValadatorConfigs/" + tableName[n] + ".xml";
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.Load(xmlName);
                 XmlNode massterNode = xdoc.SelectSingleNode("Confgs/Singles");
@@ -502,7 +502,7 @@ namespace Degree_Logic
                         if (Row[index].ToString().Length != 0)
                         {
                             photo.SavePhotoAddress((byte[])Row[index]);
-                            axCell.AddImage(Application.StartupPath + "\\photos\\1.jpg");
+                            axCell.AddImage(Application.StartupPath + "/photos/1.jpg");
                             axCell.SetCellImage(x, y, 0, 0, 1, 1, 1);
                         }
 
@@ -565,7 +565,7 @@ namespace Degree_Logic
         /// <param name="n"></param>
         public void ClearCellText(AxCELL50LibU.AxCell axCell, int n)
         {
-            string xmlName = Application.StartupPath + "\\ValadatorConfigs\\" + tableName[n] + ".xml";
+            string xmlName = Application.StartupPath + "/ValadatorConfigs/" + tableName[n] + ".xml";
             XmlDocument xdoc = new XmlDocument();
             xdoc.Load(xmlName);
             XmlNode massterNode = xdoc.SelectSingleNode("Confgs/Singles");
@@ -590,7 +590,7 @@ namespace Degree_Logic
         {
             try
             {
-                string xmlName = Application.StartupPath + "\\ValadatorConfigs\\" + tableName[n] + ".xml";
+                string xmlName = Application.StartupPath + "/ValadatorConfigs/" + tableName[n] + ".xml";
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.Load(xmlName);
                 XmlNode massterNode = xdoc.SelectSingleNode("Confgs/Singles");
@@ -615,7 +615,7 @@ namespace Degree_Logic
         /// </summary>
         public void ClearText(AxCELL50LibU.AxCell axCell, int n)
         {
-            string xmlName = Application.StartupPath + "\\ValadatorConfigs\\" + tableName[n] + ".xml";
+            string xmlName = Application.StartupPath + "/ValadatorConfigs/" + tableName[n] + ".xml";
             XmlDocument xdoc = new XmlDocument();
             xdoc.Load(xmlName);
             XmlNode massterNode = xdoc.SelectSingleNode("Confgs/Singles");
@@ -661,7 +661,7 @@ namespace Degree_Logic
             int flag = 0;
             try
             {
-                string xmlName = Application.StartupPath + "\\ValadatorConfigs\\" + tableName[n] + ".xml";
+                string xmlName = Application.StartupPath + "/ValadatorConfigs/" + tableName[n] + ".xml";
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.Load(xmlName);
                 XmlNode massterNode = xdoc.SelectSingleNode("Confgs/Singles");
@@ -709,7 +709,7 @@ namespace Degree_Logic
         {
             try
             {
-                string xmlName = Application.StartupPath + "\\ValadatorConfigs\\" + tableName[n] + ".xml";
+                string xmlName = Application.StartupPath + "/ValadatorConfigs/" + tableName[n] + ".xml";
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.Load(xmlName);
                 XmlNode massterNode = xdoc.SelectSingleNode("Confgs/Singles");
@@ -772,7 +772,7 @@ namespace Degree_Logic
         {
             try
             {
-                string xmlName = Application.StartupPath + "\\ValadatorConfigs\\" + tableName[n] + ".xml";
+                string xmlName = Application.StartupPath + "/ValadatorConfigs/" + tableName[n] + ".xml";
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.Load(xmlName);
                 XmlNode massterNode = xdoc.SelectSingleNode("Confgs/Singles");
@@ -895,7 +895,7 @@ namespace Degree_Logic
         /// </summary>
         public DataTable GetDataStructs(int n)
         {
-            string xmlName = Application.StartupPath + "\\Transfer\\" + EduceDBFName[n] + ".xml";
+            string xmlName = Application.StartupPath + "/Transfer/" + EduceDBFName[n] + ".xml";
 
             DataSet ds = new DataSet();
             ds.ReadXml(xmlName);

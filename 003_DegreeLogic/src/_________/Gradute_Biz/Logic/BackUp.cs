@@ -97,11 +97,11 @@ namespace Degree_Logic
             {
                 if (path == "")
                 {
-                    if (!Directory.Exists(System.Windows.Forms.Application.StartupPath + "\\backdatabase\\"))//如果文件夹不存在    
+                    if (!Directory.Exists(System.Windows.Forms.Application.StartupPath + "/backdatabase/"))//如果文件夹不存在    
                     {
-                        Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "\\backdatabase\\");                      
+                        Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "/backdatabase/");                      
                     }
-                    path = System.Windows.Forms.Application.StartupPath + "\\backdatabase\\bak.sql";
+                    path = System.Windows.Forms.Application.StartupPath + "/backdatabase/bak.sql";
                 }
                 path = path.Replace("\"", "");
                 ProcessStartInfo start = new ProcessStartInfo("cmd.exe");
@@ -112,7 +112,7 @@ namespace Degree_Logic
                 start.UseShellExecute = false;
                 Process p = Process.Start(start);
                 StreamWriter log = p.StandardInput;
-                log.WriteLine("\"" + System.Windows.Forms.Application.StartupPath + "\\OperaMySql\\bin\\mysqldump\" -uroot -pYOUR_DB_PASSWORD --default-character-set=gbk -R degreeconfer> \"" + path + "\"");
+                log.WriteLine("\"" + System.Windows.Forms.Application.StartupPath + "/OperaMySql/bin/mysqldump\" -uroot -pyour_password --default-character-set=gbk -R degreeconfer> \"" + path + "\"");
                 StreamReader r_Output = p.StandardOutput;
                 DateTime bbb = DateTime.Now;
                 while (true)
@@ -174,7 +174,7 @@ namespace Degree_Logic
             {
                 if (path == "")
                 {
-                    path = System.Windows.Forms.Application.StartupPath + "\\backdatabase\\bak.sql";
+                    path = System.Windows.Forms.Application.StartupPath + "/backdatabase/bak.sql";
                 }
                 path = path.Replace("\"", "");
 
@@ -185,7 +185,7 @@ namespace Degree_Logic
                 start.WindowStyle = ProcessWindowStyle.Hidden;
                 start.UseShellExecute = false;
                 Process p = Process.Start(start);
-                string s = "\"" + System.Windows.Forms.Application.StartupPath + "\\OperaMySql\\bin\\mysql\" -uroot -pYOUR_DB_PASSWORD  degreeconfer < \"" + path + "\"";
+                string s = "\"" + System.Windows.Forms.Application.StartupPath + "/OperaMySql/bin/mysql\" -uroot -pyour_password  degreeconfer < \"" + path + "\"";
                 p.StandardInput.WriteLine(s);
                 StreamReader r_Output = p.StandardOutput;
                 DateTime bbb = DateTime.Now;

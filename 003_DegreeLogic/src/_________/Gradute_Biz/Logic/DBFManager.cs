@@ -92,7 +92,7 @@ namespace Degree_Logic
         {
             try
             {
-                string xmlpath = Application.StartupPath + "\\Transfer\\" + Currency.EduceDBFName[n] + ".xml";
+                string xmlpath = Application.StartupPath + "/Transfer/" + Currency.EduceDBFName[n] + ".xml";
                 XmlDocument doc = new XmlDocument();
                 doc.Load(xmlpath);
                 XmlNode node = doc.SelectSingleNode("ColumnsInfo");
@@ -202,11 +202,11 @@ namespace Degree_Logic
             tableName = dbfPath + "\\" + Currency.EduceDBFName[index] + ".DBF";
             if (IsInputCodeName)
             {
-                xmlPath = Application.StartupPath + "\\InPutCodeName\\" + Currency.EduceDBFName[index] + ".xml";
+                xmlPath = Application.StartupPath + "/InPutCodeName/" + Currency.EduceDBFName[index] + ".xml";
             }
             else
             {
-                xmlPath = Application.StartupPath + "\\Transfer\\" + Currency.EduceDBFName[index] + ".xml";
+                xmlPath = Application.StartupPath + "/Transfer/" + Currency.EduceDBFName[index] + ".xml";
             }
             XmlDocument doc = new XmlDocument();
             doc.Load(xmlPath);
@@ -286,11 +286,11 @@ namespace Degree_Logic
             tableName = dbfPath + "\\" + Currency.EduceDBFName[index] + ".DBF";
             if (IsInputCodeName)
             {
-                xmlPath = Application.StartupPath + "\\InPutCodeName\\" + Currency.EduceDBFName[index] + ".xml";
+                xmlPath = Application.StartupPath + "/InPutCodeName/" + Currency.EduceDBFName[index] + ".xml";
             }
             else
             {
-                xmlPath = Application.StartupPath + "\\Transfer\\" + Currency.EduceDBFName[index] + ".xml";
+                xmlPath = Application.StartupPath + "/Transfer/" + Currency.EduceDBFName[index] + ".xml";
             }
             XmlDocument doc = new XmlDocument();
             doc.Load(xmlPath);
@@ -630,9 +630,9 @@ namespace Degree_Logic
         {
             CurProgressNum = 0;
             string LocalPath = Application.StartupPath;//获得应用程序路径;
-            if (File.Exists(LocalPath + "\\CodeTemp.DBF"))
+            if (File.Exists(LocalPath + "/CodeTemp.DBF"))
             {
-                File.Delete(LocalPath + "\\CodeTemp.DBF");
+                File.Delete(LocalPath + "/CodeTemp.DBF");
             }
             codeVersion = coll.SelectXML(5);//代码版本
             string tableName = sort + "_" + codeVersion;
@@ -668,7 +668,7 @@ namespace Degree_Logic
                 helper.ExecDBF(LocalPath, sql);
                 CurProgressNum++;
             }
-            File.Move(LocalPath + "\\CodeTemp.DBF", path + "\\" + tableName + ".DBF");
+            File.Move(LocalPath + "/CodeTemp.DBF", path + "\\" + tableName + ".DBF");
             msg = "数据导出完成" + " \n";
             return msg;
         }

@@ -283,7 +283,7 @@ namespace Degree
                             doctor.Photo = photo.SaveImages(openFileDialog1.OpenFile());
                             doctor.by10 = path;
                         }
-                        if (d.Photo.Length > 0)
+                        if ((flag == 0 ? d.Photo : doctor.Photo) != null)
                         {
                             ISChange = true;
                             axCell1.DeleteImage(0);

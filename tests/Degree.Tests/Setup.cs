@@ -1,0 +1,55 @@
+using System;
+using System.Reflection;
+using Degree_Logic;
+using Xunit;
+
+namespace Degree.Tests
+{
+    /// <summary>程序启动时的初始化（Currency.SystemInit），所有测试共用</summary>
+    public class ProgramFixture
+    {
+        public ProgramFixture()
+        {
+            Currency.SystemInit();
+        }
+    }
+
+    [CollectionDefinition("program")]
+    public class ProgramCollection : ICollectionFixture<ProgramFixture> { }
+
+    /// <summary>按学位类别新建记录模型（各模型属性名一致）</summary>
+    public static class Records
+    {
+        public static readonly Type[] Models = { typeof(Degree_Model.Doctor), typeof(Degree_Model.MasterInfo),
+            typeof(Degree_Model.CoequalitydoctorInfo), typeof(Degree_Model.CoequalitymasterInfo), typeof(Degree_Model.SpecialitydoctorInfo),
+            typeof(Degree_Model.SpecialitymasterInfo), typeof(Degree_Model.TeachermasterInfo), typeof(Degree_Model.XuesInfo) };
+
+        public static object New(int kind, string name, string identity)
+        {
+            object m = Activator.CreateInstance(Models[kind]);
+            Set(m, "Name", name);
+            Set(m, "IdentityID", identity);
+            Set(m, "Sex", "男");
+            Set(m, "Nation", "汉族");
+            Set(m, "Polity", "中共党员");
+            Set(m, "Birthday", new DateTime(1990, 3, 7));
+            Set(m, "GetDegreeDate", DateTime.Parse(Currency.StartDate).AddMonths(9));
+            return m;
+        }
+
+        public static void Set(object model, string property, object value)
+        {
+            PropertyInfo p = model.GetType().GetProperty(property);
+            p.SetValue(model, Convert.ChangeType(value, p.PropertyType), null);
+        }
+
+        /// <summary>调用 DegreeInfoManager 中该类别的添加（Add…）或修改（Up_…）方法</summary>
+        public static bool Save(DegreeInfoManager manager, int kind, object model, bool update)
+        {
+            string[] add = { "AddDoctorInfo", "AddMaster", "AddTogerDoctor", "AddTogerMaster", "AddSpecDoctor", "AddSpecMaster", "AddTeacherMaster", "AddScholar" };
+            string[] up = { "Up_Doctor", "Up_Master", "Up_TogerDoctor", "Up_TogerMaster", "Up_SpecDoctor", "Up_SpecMaster", "Up_TeacherMaster", "Up_Scholar" };
+            MethodInfo method = typeof(DegreeInfoManager).GetMethod(update ? up[kind] : add[kind]);
+            return (bool)method.Invoke(manager, update ? new object[] { model } : new object[] { model, 0 });
+        }
+    }
+}
