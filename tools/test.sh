@@ -15,7 +15,7 @@ runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2
 cp "$runner"/* "$out/"
 mkdir -p "$root/tests/results"
 set +e
-(cd "$out" && xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Degree.Tests.dll -noappdomain -parallel none -xml "$root/tests/results/results.xml" "$@")
+(cd "$out" && timeout 2400 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Degree.Tests.dll -noappdomain -parallel none -xml "$root/tests/results/results.xml" "$@")
 code=$?
 set -e
 python3 - "$root/tests/results/results.xml" <<'PY'

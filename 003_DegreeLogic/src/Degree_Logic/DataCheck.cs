@@ -600,7 +600,7 @@ namespace Degree_Logic
                                 //证书号特殊校验
                                 if (xn.ChildNodes[0].InnerText == "CertificateID")
                                 {
-                                    yearXW = XMLPath.Substring(XMLPath.LastIndexOf('\\') + 1).ToLower().Replace(".xml", "");
+                                    yearXW = XMLPath.Substring(XMLPath.LastIndexOf('/') + 1).ToLower().Replace(".xml", "");
                                     returnString += XwzshCheck(yearXW, dr["CertificateID"].ToString());
                                 }
                                 else
