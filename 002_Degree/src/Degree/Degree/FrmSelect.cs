@@ -303,7 +303,7 @@ namespace Degree
         /// </summary>
         private void SetDate()
         {
-            int end = System.DateTime.Now.Year - 1;
+            int end = Convert.ToInt32(Currency.StartDate.Substring(0, 4));
             for (int i = end; i > 2001; i--)
             {
                 int j = i + 1;

@@ -671,7 +671,7 @@ namespace Degree
             this.axCell1.BeginInit();
             this.groupBox4.SuspendLayout();
             this.contextMenuStrip2.SuspendLayout();
-            this.pictureBox1.BeginInit();
+            ((ISupportInitialize)this.pictureBox1).BeginInit();
             base.SuspendLayout();
             this.button1.Location = new Point(0x1c9, 12);
             this.button1.Name = "button1";
@@ -1319,7 +1319,7 @@ namespace Degree
             this.groupBox4.ResumeLayout(false);
             this.groupBox4.PerformLayout();
             this.contextMenuStrip2.ResumeLayout(false);
-            this.pictureBox1.EndInit();
+            ((ISupportInitialize)this.pictureBox1).EndInit();
             base.ResumeLayout(false);
         }
 
