@@ -200,7 +200,7 @@ namespace Degree_Logic
         {
             try
             {
-                string path = Application.StartupPath + "\\xmlData\\ShengInfo.xml";
+                string path = Application.StartupPath + "/xmlData/ShengInfo.xml";
 
                 System.Xml.XmlDocument mydoc = new System.Xml.XmlDocument();
                 mydoc.Load(path);
