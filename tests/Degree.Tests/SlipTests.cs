@@ -23,5 +23,16 @@ namespace Degree.Tests
             Assert.Equal("机关", t.Rows[0]["UnitSort"].ToString());
             Assert.Equal("10", t.Rows[0]["UnitSoftCode"].ToString());
         }
+    
+        [Fact]
+        public void MasterStatisticsCountPartyMembersByTheirTwoDigitCode()
+        {
+            DataStat dst = new DataStat();
+            int before = dst.RunSql("1", "7", "SexCode", "1");
+            Assert.True(Records.Save(manager, 1, Records.New(1, "党员硕士", "110101199003077890"), false));
+            int after = dst.RunSql("1", "7", "SexCode", "1");
+            new Obtatix_SQLHelper().ExecDataWork("delete from masterinfo where Name='党员硕士'");
+            Assert.Equal(before + 1, after);
+        }
     }
 }
