@@ -82,6 +82,70 @@ namespace Degree
 			this.menuData.DropDownItems.Add(Item("照片导入", delegate { new FrmPhoto(this).ShowDialog(); }));
 			this.menuStat.DropDownItems.Add(Item("历史数据统计分析", delegate { new FrmStatHistoryData(this).ShowDialog(); }));
 			// 系统维护：备份/恢复、DBF导入/导出、数据汇总、代码升级、修改用户名及密码由此加入
+			this.menuSystem.DropDownItems.Add(Item("数据备份", delegate
+			{
+				string path = Open(new SaveFileDialog(), "备份文件(*.sql)|*.sql");
+				BackUp back = new BackUp();
+				back.ShowError += delegate(string msg) { MessageBox.Show(msg, "提示"); };
+				if (path != null && back.BackDatabase(path))
+				{
+					back.BackSet();
+					MessageBox.Show("数据备份完成", "提示");
+				}
+			}));
+			this.menuSystem.DropDownItems.Add(Item("数据恢复", delegate
+			{
+				string path = Open(new OpenFileDialog(), "备份文件(*.sql)|*.sql");
+				if (path != null && new BackUp().ComeBack(path)) MessageBox.Show("数据恢复完成", "提示");
+			}));
+			ToolStripMenuItem dbfIn = new ToolStripMenuItem("DBF导入");
+			for (int i = 0; i < Currency.Chinese.Length; i++)
+			{
+				int n = i;
+				dbfIn.DropDownItems.Add(Item(Currency.Chinese[i], delegate
+				{
+					string path = Open(new OpenFileDialog(), "DBF文件(*.dbf)|*.dbf");
+					if (path == null) return;
+					// DBF 的字段按其原有顺序与本表字段逐一对应（名称 [DBF字段] (DBF字段)）
+					Transfer tf = new Transfer();
+					ListBox lst = new ListBox();
+					foreach (string col in tf.GetDBFColName(path)) lst.Items.Add(col + " [" + col + "] (" + col + ")");
+					if (lst.Items.Count > 0 && tf.CheckisNull(n, lst) && tf.TransferDBF(n, lst))
+						MessageBox.Show(System.IO.File.ReadAllText(tf.Reportpath), "提示");
+				}));
+			}
+			this.menuSystem.DropDownItems.Add(dbfIn);
+			this.menuSystem.DropDownItems.Add(Item("DBF导出", delegate
+			{
+				FolderBrowserDialog dlg = new FolderBrowserDialog();
+				if (dlg.ShowDialog(this) != DialogResult.OK) return;
+				DBFManager dbf = new DBFManager();
+				for (int i = 0; i < Currency.tableName.Length; i++)
+					if (!dbf.EduceDataToDBF(dlg.SelectedPath, i, Currency.StartDate, false)) MessageBox.Show(dbf.Errmsg, "提示");
+			}));
+			this.menuSystem.DropDownItems.Add(Item("数据汇总", delegate
+			{
+				string path = Open(new OpenFileDialog(), "上报数据包(*.rar)|*.rar");
+				if (path != null) MessageBox.Show(new Collect().BeginCollect(path), "提示");
+			}));
+			this.menuSystem.DropDownItems.Add(Item("代码升级", delegate
+			{
+				string path = Open(new OpenFileDialog(), "代码库升级文件(*.xml)|*.xml");
+				if (path == null) return;
+				Upgrade up = new Upgrade(path);
+				if (up.BeginUpgrade(new ProgressBar())) ErrMsg.UpdateMsg(0);
+				else if (up.Msg != "") MessageBox.Show(up.Msg, "提示");
+			}));
+			this.menuSystem.DropDownItems.Add(Item("修改用户名", delegate
+			{
+				string name = Ask("新用户名", false);
+				if (name != null) ErrMsg.UpdateMsg(new UserManager().ChangeuserName(name) ? 0 : 1);
+			}));
+			this.menuSystem.DropDownItems.Add(Item("修改密码", delegate
+			{
+				string pwd = Ask("新密码", true);
+				if (pwd != null) ErrMsg.UpdateMsg(new UserManager().ChangPwd(pwd) ? 0 : 1);
+			}));
 			this.menuSystem.DropDownItems.Add(new ToolStripSeparator());
 			this.menuSystem.DropDownItems.Add(Item("退出(&X)", delegate { this.Close(); }));
 			this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.menuDegree, this.menuData, this.menuStat, this.menuSystem });
@@ -101,6 +165,37 @@ namespace Degree
 			this.Text = "学位授予信息管理";
 			this.ResumeLayout(false);
 			this.PerformLayout();
+		}
+
+		/// <summary>
+		/// 系统维护用：文件对话框取路径（取消时为 null）
+		/// </summary>
+		private string Open(FileDialog dlg, string filter)
+		{
+			dlg.Filter = filter;
+			return dlg.ShowDialog(this) == DialogResult.OK ? dlg.FileName : null;
+		}
+
+		/// <summary>
+		/// 系统维护用：输入新用户名或密码的小对话框（取消时为 null）
+		/// </summary>
+		private string Ask(string caption, bool password)
+		{
+			Form frm = new Form();
+			TextBox txt = new TextBox();
+			Button ok = new Button();
+			txt.SetBounds(12, 14, 180, 21);
+			if (password) txt.PasswordChar = '*';
+			ok.SetBounds(204, 12, 64, 25);
+			ok.Text = "确定";
+			ok.DialogResult = DialogResult.OK;
+			frm.Text = caption;
+			frm.ClientSize = new Size(280, 50);
+			frm.FormBorderStyle = FormBorderStyle.FixedDialog;
+			frm.StartPosition = FormStartPosition.CenterParent;
+			frm.AcceptButton = ok;
+			frm.Controls.AddRange(new Control[] { txt, ok });
+			return frm.ShowDialog(this) == DialogResult.OK ? txt.Text : null;
 		}
 	}
 }

@@ -471,14 +471,14 @@ namespace Degree_Logic
                 //检查当前的文件夹
                 if (File.Exists(colllcetPath))
                 {
-                    string path = colllcetPath.Substring(0, colllcetPath.LastIndexOf('\\'));
+                    string path = colllcetPath.Substring(0, colllcetPath.LastIndexOf('/'));
 
                     _isUnRar = true;
                     if (!System.IO.Directory.Exists(Application.StartupPath + "/TempCollect"))
                     {
                         System.IO.Directory.CreateDirectory(Application.StartupPath + "/TempCollect");
                     }
-                    zip.unRAR(Application.StartupPath + "/TempCollect/", path + "\\", colllcetPath);
+                    zip.unRAR(Application.StartupPath + "/TempCollect/", path + "/", colllcetPath);
 
                     return true;
                 }
@@ -500,11 +500,11 @@ namespace Degree_Logic
             string configctrlVer = "";
             string DegreeSort = "";
 
-            Name = selectpath.Substring(selectpath.LastIndexOf("\\") + 1);
+            Name = selectpath.Substring(selectpath.LastIndexOf("/") + 1);
 
             if (File.Exists(Application.StartupPath + "/TempCollect/" + "configure.txt"))
             {
-                string locCode = coll.SelectXML(0).Trim();
+                string locCode = coll.SelectXML(1).Trim();
                 string locCodeTempVer = coll.SelectXML(5).Trim();
                 string locCodeTemDegVer = coll.SelectXML(6).Trim();
 
