@@ -81,6 +81,12 @@ namespace Degree
 			this.menuData.DropDownItems.Add(Item("数据校验", delegate { new FrmValidate(false).ShowDialog(); }));
 			this.menuData.DropDownItems.Add(Item("照片导入", delegate { new FrmPhoto(this).ShowDialog(); }));
 			this.menuStat.DropDownItems.Add(Item("历史数据统计分析", delegate { new FrmStatHistoryData(this).ShowDialog(); }));
+			string[] stats = new string[] { "博士学位授予统计", "硕士学位授予统计", "学士学位授予统计", "授学位情况统计" };
+			for (int i = 0; i < stats.Length; i++)
+			{
+				int kind = i;
+				this.menuStat.DropDownItems.Add(Item(stats[i], delegate { new FrmStatResult(kind, stats[kind]).ShowDialog(); }));
+			}
 			// 系统维护：备份/恢复、DBF导入/导出、数据汇总、代码升级、修改用户名及密码由此加入
 			this.menuSystem.DropDownItems.Add(new ToolStripSeparator());
 			this.menuSystem.DropDownItems.Add(Item("退出(&X)", delegate { this.Close(); }));

@@ -65,6 +65,7 @@ namespace Degree_Logic
         /// </summary>
         public void runMain()
         {
+            File.Delete(Application.StartupPath + "/PhtotLog.txt");
             for (int i = 0; i < _tableName.Length; i++)
             {
                 _currentTableName = _tableName[i];
@@ -72,7 +73,7 @@ namespace Degree_Logic
                 DataTable dtStu = ysql.SelectDataBase("Select * from " + getTableName(_currentTableName));
                 if (dtStu.Rows.Count>0)
                 {
-                    using (StreamWriter sw = new StreamWriter(Application .StartupPath +"/PhtotLog.txt"))
+                    using (StreamWriter sw = new StreamWriter(Application .StartupPath +"/PhtotLog.txt", true))
                     {
                         this._currentAllProgres = dtStu.Rows.Count;
                         for (int j = 0; j < dtStu.Rows.Count; j++)
@@ -90,13 +91,13 @@ namespace Degree_Logic
                             else
                             {
                                 fileName = dtStu.Rows[j]["by10"].ToString();
-                                if (!File.Exists(_photoDir + "\\" + fileName))
+                                if (!File.Exists(_photoDir + "/" + fileName))
                                 {
                                     fileName = getPhotoNameByRule(dtStu.Rows[j]);
                                 }
                             }
                             //根据照片不同命名规则得到 每条数据与之相对应的文件名
-                            FileInfo file = new FileInfo(_photoDir + "\\" + fileName);
+                            FileInfo file = new FileInfo(_photoDir + "/" + fileName);
 
                             if (file.Exists)
                             {
@@ -115,7 +116,7 @@ namespace Degree_Logic
                                     };
 
                                     //转换图片成sql 需要的格式
-                                    byte[] oleB = photo.ConvertImage(_photoDir + "\\" + fileName);
+                                    byte[] oleB = photo.ConvertImage(_photoDir + "/" + fileName);
                                     oraParams[0].Value = oleB;
                                     oraParams[1].Value = fileName;
                                     oraParams[2].Value = dtStu.Rows[j]["ID"];

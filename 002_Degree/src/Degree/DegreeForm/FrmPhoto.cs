@@ -86,7 +86,7 @@ namespace Degree
 		private void FrmPhoto_Load(object sender, EventArgs e)
 		{
 			this.Owner = frm;
-			this.cbbRules.DataSource = helper.GetDataTableFromXML(Application.StartupPath + "\\xmlData\\PhotoRules.xml", "PhotoRule");
+			this.cbbRules.DataSource = helper.GetDataTableFromXML(Application.StartupPath + "/xmlData/PhotoRules.xml", "PhotoRule");
 		}
 		#endregion
 
@@ -156,7 +156,7 @@ namespace Degree
 		{
 			FrmPhotoRule photorule = new FrmPhotoRule();
 			photorule.ShowDialog();
-			this.cbbRules.DataSource = helper.GetDataTableFromXML(Application.StartupPath + "\\xmlData\\PhotoRules.xml", "PhotoRule");
+			this.cbbRules.DataSource = helper.GetDataTableFromXML(Application.StartupPath + "/xmlData/PhotoRules.xml", "PhotoRule");
 		}
 
 		private void backgroundWorkerInput_DoWork(object sender, DoWorkEventArgs e)
@@ -179,12 +179,12 @@ namespace Degree
 			}
 			else
 			{
-				if (MessageBox.Show("图片导入完成,报入报告存放在" + Application.StartupPath + "\\PhtotLog.txt,您现在要打开它吗?",
+				if (MessageBox.Show("图片导入完成,报入报告存放在" + Application.StartupPath + "/PhtotLog.txt,您现在要打开它吗?",
 					"提示",
 					MessageBoxButtons.YesNo,
 					MessageBoxIcon.Question) == DialogResult.Yes)
 				{
-					System.Diagnostics.Process.Start(Application.StartupPath + "\\PhtotLog.txt");
+					System.Diagnostics.Process.Start(Application.StartupPath + "/PhtotLog.txt");
 				}
 			}
 		}

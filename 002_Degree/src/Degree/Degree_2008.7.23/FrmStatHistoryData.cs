@@ -292,17 +292,17 @@ namespace Degree
             this.DataBindToCheckedBoxList(null, "CodeName", "Code", this.ckBoxListStatType);
             if (this.cbbDegreeType.SelectedIndex == 0)
             {
-                dt = this.dst.GetDataTableFromXML(Application.StartupPath + @"\xmlData\StatHistoryDoc.xml", "List");
+                dt = this.dst.GetDataTableFromXML(Application.StartupPath + @"/xmlData/StatHistoryDoc.xml", "List");
                 this.cbbStatType.Items.AddRange(new object[] { "学科门类", "一级学科", "二级学科" });
             }
             else if (this.cbbDegreeType.SelectedIndex == 1)
             {
-                dt = this.dst.GetDataTableFromXML(Application.StartupPath + @"\xmlData\StatHistoryMaster.xml", "List");
+                dt = this.dst.GetDataTableFromXML(Application.StartupPath + @"/xmlData/StatHistoryMaster.xml", "List");
                 this.cbbStatType.Items.AddRange(new object[] { "学科门类", "一级学科", "二级学科" });
             }
             else if (this.cbbDegreeType.SelectedIndex == 2)
             {
-                dt = this.dst.GetDataTableFromXML(Application.StartupPath + @"\xmlData\StatHistoryXueShi.xml", "List");
+                dt = this.dst.GetDataTableFromXML(Application.StartupPath + @"/xmlData/StatHistoryXueShi.xml", "List");
                 this.cbbStatType.Items.AddRange(new object[] { "学科门类", "专业" });
             }
             this.DataBindToCheckedBoxList(dt, "Name", "Value", this.ckboxListDegreeStat);

@@ -634,7 +634,7 @@ namespace Degree
                         this.SetLable(label1, dck.TablesInfo[i, 0]);
 
                         //声明校验规则编码的XML文件的路径
-                        string xmlPath = Application.StartupPath + "\\ValadatorConfigs\\" + dck.TablesInfo[i, 1] + ".xml";
+                        string xmlPath = Application.StartupPath + "/ValadatorConfigs/" + Array.Find(Currency.tableName, t => t.ToLower() == dck.TablesInfo[i, 1]) + ".xml";
 
                         for (int j = 0; j < dt.Rows.Count; j++)
                         {
@@ -806,7 +806,7 @@ namespace Degree
         /// </summary>
         private void btnSaveAs_Click(object sender, EventArgs e)
         {
-            StreamWriter fs = new StreamWriter(Application.StartupPath + "\\CheckErrList.txt");
+            StreamWriter fs = new StreamWriter(Application.StartupPath + "/CheckErrList.txt");
             fs.WriteLine("数据校验错误报告\r\n");
             fs.WriteLine("本次共校验出错误记录数为：" + this.dataGridViewErrMsg.Rows.Count.ToString());
             fs.WriteLine("错误信息详细如下：\r\n");
@@ -821,9 +821,9 @@ namespace Degree
                 fs.WriteLine("================================================================================\r\n");
             }
             fs.Close();
-            if(MessageBox.Show("文件已经成功保存,路径为: " + Application.StartupPath + "\\CheckErrList.txt ,您现在要打开它吗?","提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)
+            if(MessageBox.Show("文件已经成功保存,路径为: " + Application.StartupPath + "/CheckErrList.txt ,您现在要打开它吗?","提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)
             {
-                Process.Start(Application.StartupPath + "\\CheckErrList.txt"); 
+                Process.Start(Application.StartupPath + "/CheckErrList.txt"); 
             }
         }
 
