@@ -67,5 +67,41 @@ namespace Degree.Tests
                 new Collocate().SetAllCheckVal("0");
             }
         }
+    
+        [Fact]
+        public void AutostartedCheckEndsWithTheStartButtonEnabled()
+        {
+            int id = Bachelor("自动校验", "110101199003072345", "1000142027000003", "");
+            FrmValidate frm = new FrmValidate(true);
+            Button start = Ui.Field<Button>(frm, "btnStartCheck");
+            bool answered = false, enabledWhenDone = false;
+            Timer done = new Timer();
+            done.Interval = 100;
+            done.Tick += delegate
+            {
+                if (!answered || Ui.Field<bool>(frm, "IsRunning")) return;
+                done.Stop();
+                enabledWhenDone = start.Enabled;
+                frm.Close();
+            };
+            try
+            {
+                done.Start();
+                Ui.Run(delegate { frm.ShowDialog(); }, f =>
+                {
+                    if (!Ui.IsMessageBox(f)) return f == frm;
+                    Ui.Answer(f, DialogResult.OK);
+                    answered = true;
+                    return true;
+                });
+            }
+            finally
+            {
+                done.Dispose();
+                new DegreeInfoManager().DeleteInfo("Xuesinfo", id);
+                new Collocate().SetAllCheckVal("0");
+            }
+            Assert.True(enabledWhenDone);
+        }
     }
 }
