@@ -157,6 +157,9 @@ namespace Degree
 			this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.menuDegree, this.menuData, this.menuStat, this.menuSystem });
 			this.statusStrip1.Items.Add("授予单位：" + Currency.ConferUnit);
 			this.statusStrip1.Items.Add("用户：" + UserManager.UserName);
+			// 状态栏的钥匙图标：系统配置中 CheckVal 为 2 时数据已通过校验
+			ToolStripItem key = this.statusStrip1.Items.Add("");
+			this.Activated += delegate { key.Text = new Collocate().SelectXML(3) == "2" ? "数据校验：已通过" : "数据校验：未通过"; };
 			this.lblTitle.Dock = DockStyle.Fill;
 			this.lblTitle.Font = new Font(this.Font.FontFamily, 24F, FontStyle.Bold);
 			this.lblTitle.Text = "学位授予信息管理";
