@@ -127,6 +127,25 @@ namespace Degree.Tests
         }
 
         [Fact]
+        public void DbfLayoutsAreSavedOneSheetPerDegreeKind()
+        {
+            string dir = Path.Combine(Temp, "degree9xls");
+            Directory.CreateDirectory(dir);
+            try
+            {
+                new DBFManager().ExeclEduce(dir);
+                Assert.Equal(8, Directory.GetFiles(dir, "*.xls").Length);
+                string[] lines = File.ReadAllLines(Path.Combine(dir, "学士.xls"), System.Text.Encoding.Unicode);
+                Assert.Equal("列名\t类型\t描述", lines[1]);
+                Assert.Contains("xz\tn(3,1)\t学制", lines);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void ChangedUserNameAndPasswordAreTakenAtTheNextLogin()
         {
             UserManager user = new UserManager();

@@ -106,11 +106,13 @@ namespace Degree
 				{
 					string path = Open(new OpenFileDialog(), "DBF文件(*.dbf)|*.dbf");
 					if (path == null) return;
-					// DBF 的字段按其原有顺序与本表字段逐一对应（名称 [DBF字段] (DBF字段)）
+					// Transfer 字段结构逐项列出（说明 [DBF字段]），DBF 中有该字段的加上 (DBF字段)
 					Transfer tf = new Transfer();
 					ListBox lst = new ListBox();
-					foreach (string col in tf.GetDBFColName(path)) lst.Items.Add(col + " [" + col + "] (" + col + ")");
-					if (lst.Items.Count > 0 && tf.CheckisNull(n, lst) && tf.TransferDBF(n, lst))
+					string[] cols = tf.GetDBFColName(path);
+					foreach (System.Data.DataRow r in new Currency().GetDataStructs(n).Rows)
+						lst.Items.Add(r[4] + " [" + r[1] + "]" + (Array.Exists(cols, c => c.ToUpper() == r[1].ToString()) ? " (" + r[1] + ")" : ""));
+					if (cols.Length > 0 && tf.CheckisNull(n, lst) && tf.TransferDBF(n, lst))
 						MessageBox.Show(System.IO.File.ReadAllText(tf.Reportpath), "提示");
 				}));
 			}
@@ -122,6 +124,11 @@ namespace Degree
 				DBFManager dbf = new DBFManager();
 				for (int i = 0; i < Currency.tableName.Length; i++)
 					if (!dbf.EduceDataToDBF(dlg.SelectedPath, i, Currency.StartDate, false)) MessageBox.Show(dbf.Errmsg, "提示");
+			}));
+			this.menuSystem.DropDownItems.Add(Item("DBF结构导出", delegate
+			{
+				FolderBrowserDialog dlg = new FolderBrowserDialog();
+				if (dlg.ShowDialog(this) == DialogResult.OK) new DBFManager().ExeclEduce(dlg.SelectedPath);
 			}));
 			this.menuSystem.DropDownItems.Add(Item("数据汇总", delegate
 			{

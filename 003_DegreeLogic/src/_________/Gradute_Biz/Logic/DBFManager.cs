@@ -163,7 +163,7 @@ namespace Degree_Logic
                 {
                     total += name[j] + "\t" + type[j] + "\t" + desp[j] + "\r\n";
                 }
-                SaveExcel(path + "\\" + Currency.Chinese[i] + ".xls", total);
+                SaveExcel(path + "/" + Currency.Chinese[i] + ".xls", total);
             }
         }
 
