@@ -5,6 +5,8 @@ need=()
 command -v mono >/dev/null || need+=(mono-devel)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
 command -v mariadbd >/dev/null || need+=(mariadb-server mariadb-client)
+# 打印预览用的打印机：CUPS 与 cups-pdf（tools/printer.sh 启动）
+command -v cupsd >/dev/null || need+=(cups printer-driver-cups-pdf)
 if [ ${#need[@]} -gt 0 ]; then
     export DEBIAN_FRONTEND=noninteractive
     apt-get update -qq

@@ -8,6 +8,7 @@ cd "$root"
 bash tools/setup.sh
 dotnet build 002_Degree/Degree.csproj -nologo -v:q -clp:ErrorsOnly
 bash tools/startdb.sh
+bash tools/printer.sh
 cd 002_Degree/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then
     exec mono Degree.exe

@@ -26,6 +26,8 @@ namespace AxCELL50LibU
         private readonly PageSettings pageSettings = new PageSettings();
         private bool workbookReadonly;
         private bool filling;
+        private string editText;
+        private int printRow;
 
         public event _DCell2000Events_MouseLClickEventHandler MouseLClick;
         public event _DCell2000Events_DropCellSelectedEventHandler DropCellSelected;
@@ -45,6 +47,7 @@ namespace AxCELL50LibU
             grid.MultiSelect = false;
             grid.BackgroundColor = Color.White;
             grid.CellMouseClick += grid_CellMouseClick;
+            grid.CellBeginEdit += delegate (object s, DataGridViewCellCancelEventArgs e) { editText = GetCellString(e.ColumnIndex + 1, e.RowIndex + 1, 0); };
             grid.CellEndEdit += grid_CellEndEdit;
             grid.CurrentCellChanged += grid_CurrentCellChanged;
             grid.CellPainting += grid_CellPainting;
@@ -91,11 +94,13 @@ namespace AxCELL50LibU
                 cell.Style.BackColor = Color.FromArgb(235, 240, 250);
             }
             grid.AutoResizeColumns();
+            foreach (DataGridViewColumn c in grid.Columns) c.Width = Math.Max(c.Width, 100);
             return 1;
         }
 
         public string GetCellString(int col, int row, int sheet)
         {
+            if (grid.IsCurrentCellInEditMode) grid.EndEdit();   // 正在输入的文字先写入单元格
             if (col < 1 || row < 1 || col > grid.ColumnCount || row > grid.RowCount) return "";
             object v = grid[col - 1, row - 1].Value;
             return v == null ? "" : v.ToString();
@@ -188,25 +193,29 @@ namespace AxCELL50LibU
         {
             PrintDocument doc = new PrintDocument();
             doc.DefaultPageSettings = pageSettings;
+            doc.BeginPrint += delegate { printRow = 0; };
             doc.PrintPage += delegate (object s, PrintPageEventArgs e)
             {
-                Size size = new Size(grid.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + 2,
-                                     grid.Rows.GetRowsHeight(DataGridViewElementStates.Visible) + 2);
-                using (Bitmap bmp = new Bitmap(Math.Max(size.Width, 1), Math.Max(size.Height, 1)))
+                // 按表格的列宽、行高画出各单元格（超出页宽时缩小），一页放不下时续页
+                Rectangle m = e.MarginBounds;
+                int width = 1;
+                foreach (DataGridViewColumn c in grid.Columns) width += c.Width;
+                float k = Math.Min(1f, (float)m.Width / width);
+                e.Graphics.TranslateTransform(m.Left, m.Top);
+                e.Graphics.ScaleTransform(k, k);
+                int y = 0;
+                for (; printRow < grid.RowCount && (y == 0 || (y + grid.Rows[printRow].Height) * k <= m.Height); printRow++)
                 {
-                    Size old = grid.Size;
-                    grid.Dock = DockStyle.None;
-                    grid.Size = size;
-                    grid.DrawToBitmap(bmp, new Rectangle(Point.Empty, size));
-                    grid.Dock = DockStyle.Fill;
-                    Rectangle m = e.MarginBounds;
-                    float k = Math.Min(1f, Math.Min((float)m.Width / size.Width, (float)m.Height / size.Height));
-                    e.Graphics.DrawImage(bmp, m.Left, m.Top, size.Width * k, size.Height * k);
+                    PrintRow(e.Graphics, printRow + 1, y);
+                    y += grid.Rows[printRow].Height;
                 }
+                e.HasMorePages = printRow < grid.RowCount;
             };
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
                 dlg.Document = doc;
+                dlg.ClientSize = new Size(800, 900);
+                dlg.PrintPreviewControl.Zoom = 0.75;
                 dlg.ShowDialog(FindForm());
             }
             return 1;
@@ -224,6 +233,22 @@ namespace AxCELL50LibU
             }
             File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
             return 1;
+        }
+
+        private void PrintRow(Graphics g, int row, int y)
+        {
+            int x = 0, index;
+            for (int col = 1; col <= grid.ColumnCount; x += grid.Columns[col - 1].Width, col++)
+            {
+                Point p = new Point(col, row);
+                Rectangle merge = merges.Find(r => r.Contains(p));
+                if (!merge.IsEmpty && p != merge.Location) continue;
+                Rectangle cell = new Rectangle(x, y, grid.Columns[col - 1].Width, grid.Rows[row - 1].Height);
+                for (int c = col + 1; !merge.IsEmpty && c < merge.Right; c++) cell.Width += grid.Columns[c - 1].Width;
+                if (!noGrid.Contains(p)) g.DrawRectangle(Pens.Black, cell);
+                if (cellImages.TryGetValue(p, out index) && index < images.Count) g.DrawImage(images[index], cell);
+                else g.DrawString(GetCellString(col, row, 0), grid.Font, Brushes.Black, cell, new StringFormat { LineAlignment = StringAlignment.Center });
+            }
         }
 
         private void SetSize(int cols, int rows)
@@ -270,7 +295,7 @@ namespace AxCELL50LibU
             string text = GetCellString(e.ColumnIndex + 1, e.RowIndex + 1, 0);
             int approve = 1;
             if (EditFinish != null) EditFinish(this, new _DCell2000Events_EditFinishEvent(text, approve));
-            if (ChangeCell != null) ChangeCell(this, new _DCell2000Events_ChangeCellEvent(e.ColumnIndex + 1, e.RowIndex + 1, text));
+            if (ChangeCell != null && text != editText) ChangeCell(this, new _DCell2000Events_ChangeCellEvent(e.ColumnIndex + 1, e.RowIndex + 1, text));
         }
 
         private Point lastCell = new Point(1, 1);

@@ -303,7 +303,7 @@ namespace Degree
                     comboBox2.Visible = true;
                     break;
                 case "学位证书类型":
-                    dt = cuy.GetDataTableFromXML(Application.StartupPath + "\\xmlData\\DegreeZsType.xml");
+                    dt = cuy.GetDataTableFromXML(Application.StartupPath + "/xmlData/DegreeZsType.xml");
                     txtwhere.Visible = false;
                     comboBox2.Visible = true;
                     break;
@@ -526,7 +526,7 @@ namespace Degree
                     cboInfo.Visible = true;
                     break;
                 case "学位证书类型":
-                    dt = cuy.GetDataTableFromXML(Application.StartupPath + "\\xmlData\\DegreeZsType.xml");
+                    dt = cuy.GetDataTableFromXML(Application.StartupPath + "/xmlData/DegreeZsType.xml");
                     txtvalue.Visible = false;
                     cboInfo.Visible = true;
                     break;

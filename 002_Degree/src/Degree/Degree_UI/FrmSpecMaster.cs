@@ -344,7 +344,7 @@ namespace Degree
                      openFileDialog1.Filter = "JPG格式图片|*.jpg|GIF格式图片|*.gif |BMP格式图片|*.bmp|所有文件|*.*";
                      if (openFileDialog1.ShowDialog() == DialogResult.OK)
                      {
-                         string da = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\") + 1).Trim();
+                         string da = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("/") + 1).Trim();
                          if (this.flag == 0)
                          {
                              d.Photo = this.photo.SaveImages(openFileDialog1.OpenFile());
@@ -504,7 +504,7 @@ namespace Degree
         }
         private void toolStripButton1_Click(object sender, EventArgs e) //添加信息
         {
-            if (this.dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\"+Currency.tableName[DegreeIndex]+".xml",axCell1))
+            if (this.dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/"+Currency.tableName[DegreeIndex]+".xml",axCell1))
             {
                 this.EndueSpecMaster();
                 int flag = this.vds.CheckInfo(DegreeIndex, d.Name, d.IdentityID);
@@ -555,7 +555,7 @@ namespace Degree
         /// </summary>
         private void Updata_SecMaster()
         {
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\specialitymasterinfo.xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/specialitymasterinfo.xml", axCell1))
             {
                 #region 将传的ID赋给要修改的ID,专业学位硕士研究生学位获得者
                 int m_ID = 0;
@@ -795,7 +795,7 @@ namespace Degree
                 if (MessageBox.Show("是否要保存信息?", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     e.Cancel = true;
-                    if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", this.axCell1))
+                    if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", this.axCell1))
                     {
                         this.EndueSpecMaster();
                         int flag = this.vds.CheckInfo(DegreeIndex, d.Name, d.IdentityID);

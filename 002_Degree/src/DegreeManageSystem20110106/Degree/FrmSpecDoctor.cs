@@ -187,7 +187,7 @@ namespace Degree
                     openFileDialog1.Filter = "JPG格式图片|*.jpg|GIF格式图片|*.gif |BMP格式图片|*.bmp|所有文件|*.*";
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        string fileName = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\") + 1).Trim();
+                        string fileName = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("/") + 1).Trim();
                         if (flag == 0)
                         {
                             this.d.Photo = photo.SaveImages(openFileDialog1.OpenFile());
@@ -433,7 +433,7 @@ namespace Degree
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
             {
                 EndueSpecDoctor();
                 int id = vds.CheckInfo(DegreeIndex, d.Name, d.IdentityID);
@@ -484,7 +484,7 @@ namespace Degree
 
         private void Updata_SecDoctor()
         {
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
             {
                 int sid = 0;
                 if (IsErrInfo)
@@ -793,7 +793,7 @@ namespace Degree
                 if (MessageBox.Show("是否要保存信息?", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     e.Cancel = true;
-                    if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+                    if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
                     {
                         EndueSpecDoctor();
                         int id = vds.CheckInfo(DegreeIndex, d.Name, d.IdentityID);

@@ -303,7 +303,7 @@ namespace Degree
                     openFileDialog1.Filter = "JPG格式图片|*.jpg|GIF格式图片|*.gif |BMP格式图片|*.bmp|所有文件|*.*";
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-						string filename = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\") + 1).Trim();
+						string filename = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("/") + 1).Trim();
                         //录入学历硕士学位信息
                         if (flag == 0)
                         {
@@ -470,7 +470,7 @@ namespace Degree
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             //验证数据是否合法
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml",axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml",axCell1))
             {
                 EndueMaster();
                 //检查信息是否已经存在
@@ -513,7 +513,7 @@ namespace Degree
         private void Updata_Master()
         {
             //验证数据是否合法
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml",axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml",axCell1))
             {
 
                 //获取学历硕士学位信息的编号
@@ -712,7 +712,7 @@ namespace Degree
                 if (MessageBox.Show("是否要保存信息?", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     e.Cancel = true;
-                    if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml",axCell1))
+                    if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml",axCell1))
                     {
                         EndueMaster();
                         //检查信息是否已经存在

@@ -275,7 +275,7 @@ namespace Degree
 					openFileDialog1.Filter="JPG格式图片|*.jpg|GIF格式图片|*.gif |BMP格式图片|*.bmp|所有文件|*.*";
 					if(openFileDialog1.ShowDialog() == DialogResult.OK)
 					{
-						string aa= openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\")+1).Trim();
+						string aa= openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("/")+1).Trim();
 						if(flag==0)
 						{
 							d.Photo=photo.SaveImages(openFileDialog1.OpenFile());
@@ -439,7 +439,7 @@ namespace Degree
 
 		private void toolStripButton1_Click(object sender, System.EventArgs e)
 		{
-			if(dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\coequalitymasterinfo.xml",axCell1))
+			if(dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/coequalitymasterinfo.xml",axCell1))
 			{
 				EndueToMaster();
 				int n=vds.CheckInfo(3, d.Name,d.IdentityID);
@@ -471,7 +471,7 @@ namespace Degree
 		}
 		void Updata_ToMaster()
 		{
-			if(dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\coequalitymasterinfo.xml",axCell1)){
+			if(dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/coequalitymasterinfo.xml",axCell1)){
 
 				int id=0;
                 if (IsErrInfo)
@@ -667,7 +667,7 @@ namespace Degree
                 if (MessageBox.Show("是否要保存信息?", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     e.Cancel = true;
-                    if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\coequalitymasterinfo.xml", axCell1))
+                    if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/coequalitymasterinfo.xml", axCell1))
                     {
                         EndueToMaster();
                         int n = vds.CheckInfo(DegreeIndex, d.Name,d.IdentityID);

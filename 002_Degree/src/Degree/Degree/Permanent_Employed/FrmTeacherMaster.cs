@@ -242,7 +242,7 @@ namespace Degree
                     DialogResult _result = openFileDialog1.ShowDialog();
                     if (_result == DialogResult.OK)
                     {
-                        string PhotoName = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\") + 1).Trim();
+                        string PhotoName = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("/") + 1).Trim();
                         if (flag == 0)
                         {
                             d.Photo = photo.SaveImages(openFileDialog1.OpenFile());
@@ -418,7 +418,7 @@ namespace Degree
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
             {
                 EndueTeacher();
                 int re = vds.CheckInfo(DegreeIndex, d.Name, d.IdentityID);
@@ -462,7 +462,7 @@ namespace Degree
 
         private void Updata_TeacherMaster()
         {
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
             {
                 int ID = 0;
                 if (IsErrInfo)
@@ -661,7 +661,7 @@ namespace Degree
                 if (changeResult == DialogResult.Yes)
                 {
                     e.Cancel = true;
-                    if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+                    if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
                     {
                         EndueTeacher();
                         int re = vds.CheckInfo(DegreeIndex, d.Name, d.IdentityID);

@@ -253,7 +253,7 @@ namespace Degree
                     openFileDialog1.Filter = "JPG格式图片|*.jpg|GIF格式图片|*.gif |BMP格式图片|*.bmp|所有文件|*.*";
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        string photoName = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\") + 1).Trim();
+                        string photoName = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("/") + 1).Trim();
                         if(flag==0)
                         {
                             d.Photo = photo.SaveImages(openFileDialog1.OpenFile());
@@ -333,7 +333,7 @@ namespace Degree
         //修改同等学力博士
         private void Updata_ToDoctor()
         {
-            if (dck.CheckFrom(Application.StartupPath + @"\ValadatorConfigs\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + @"/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
             {
                 int ID = 0;
                 if (IsErrInfo)
@@ -815,7 +815,7 @@ namespace Degree
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            if (dck.CheckFrom(Application.StartupPath + @"\ValadatorConfigs\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + @"/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
             {
                 EndueToDoctor();
                 int chk = vds.CheckInfo(DegreeIndex, d.Name, d.IdentityID);
@@ -869,7 +869,7 @@ namespace Degree
                 {
                     bool de = true;
                     e.Cancel = de;
-                    if (dck.CheckFrom(Application.StartupPath + @"\ValadatorConfigs\coequalitydoctorinfo.xml", axCell1))
+                    if (dck.CheckFrom(Application.StartupPath + @"/ValadatorConfigs/coequalitydoctorinfo.xml", axCell1))
                     {
                         EndueToDoctor();
                         int chk = vds.CheckInfo(2, d.Name, d.IdentityID);

@@ -214,7 +214,7 @@ namespace Degree
                    "JPG格式图片|*.jpg|GIF格式图片|*.gif |BMP格式图片|*.bmp|所有文件|*.*";
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        string picname = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\") + 1).Trim();
+                        string picname = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("/") + 1).Trim();
                         if (flag == 0)          //录入信息
                         {
                             scholar.Photo = photo.SaveImages(openFileDialog1.OpenFile()); //将照片转化为字节流型
@@ -437,7 +437,7 @@ namespace Degree
         /// </summary>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
             {
                 //存储添加表格中的数据到scholar对象中
                 EndueScholar();
@@ -488,7 +488,7 @@ namespace Degree
         /// </summary>
         private void Updata_Scholar()
         {
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
             {
                 int id;
                 if (!IsErrInfo)
@@ -699,7 +699,7 @@ namespace Degree
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         e.Cancel = true;
-                        if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+                        if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
                         {
                             //检查确认信息是否正确无缺漏
                             EndueScholar();//存储表格中的数据

@@ -272,7 +272,7 @@ namespace Degree
 
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        string path = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\") + 1).Trim();
+                        string path = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("/") + 1).Trim();
                         if (flag == 0)
                         {
                             d.Photo = photo.SaveImages(openFileDialog1.OpenFile());
@@ -544,7 +544,7 @@ namespace Degree
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             int blag;
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
             {
                 EndueBos();  //组合数据
                 blag = vds.CheckInfo(DegreeIndex, d.Name, d.IdentityID);
@@ -589,7 +589,7 @@ namespace Degree
         }
         private void Updata_Doctor()
         {
-            if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+            if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
             {
                 int id = 0;
                 if (IsErrInfo)
@@ -876,7 +876,7 @@ namespace Degree
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     e.Cancel = true;   //禁用窗口自动关闭
-                    if (dck.CheckFrom(Application.StartupPath + "\\ValadatorConfigs\\" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
+                    if (dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/" + Currency.tableName[DegreeIndex] + ".xml", axCell1))
                     {
                         EndueBos();  //组合数据
                         int blag = vds.CheckInfo(DegreeIndex, d.Name, d.IdentityID);
