@@ -132,11 +132,15 @@ namespace AxCELL50LibU
             cell.ReadOnly = type == 5;
         }
 
-        /// <summary>把图片文件加入控件的图片列表，返回其索引</summary>
+        /// <summary>把图片文件加入控件的图片列表，返回其索引；文件不存在或不是图片时返回 -1</summary>
         public int AddImage(string path)
         {
-            using (Image img = Image.FromFile(path.Replace('\\', '/')))
-                images.Add(new Bitmap(img));
+            try
+            {
+                using (Image img = Image.FromFile(path.Replace('\\', '/')))
+                    images.Add(new Bitmap(img));
+            }
+            catch (Exception) { return -1; }
             return images.Count - 1;
         }
 

@@ -51,14 +51,14 @@ namespace Degree.Tests
             return f.GetType().Name == "MessageBoxForm";
         }
 
-        /// <summary>点击消息框中第一个结果在 results 中的按钮</summary>
+        /// <summary>点击消息框中第一个结果在 results 中的按钮（Mono 的消息框按钮只有文字 Yes/No/OK）</summary>
         public static void Answer(Form box, params DialogResult[] results)
         {
             foreach (DialogResult r in results)
                 foreach (Control c in box.Controls)
                 {
                     Button b = c as Button;
-                    if (b != null && b.DialogResult == r) { b.PerformClick(); return; }
+                    if (b != null && (b.DialogResult == r || b.Text.Replace("&", "") == r.ToString())) { b.PerformClick(); return; }
                 }
             box.Close();
         }

@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using AxCELL50LibU;
+using Degree_Logic;
+using Xunit;
+
+namespace Degree.Tests
+{
+    /// <summary>八种学位记录窗体：由主窗口打开，在 Cell 表格中填写并保存，再经查询窗体打开修改</summary>
+    [Collection("program")]
+    public class EditorTests
+    {
+        private readonly Currency cuy = new Currency();
+        // 修改、打印按钮：博士、硕士、学士窗体为 2、3，其余为 3、4
+        private static readonly int[] UpdateButton = { 2, 2, 3, 3, 3, 3, 3, 2 };
+
+        private static string Id(int kind) { return "11010119900307" + (kind + 10) + "34"; }
+
+        private static string Certificate(int kind)
+        {
+            string c = new[] { "", "", "T", "T", "Z", "Z", "T", "" }[kind] + Currency.ConferUnitCode + "23232334"[kind] + Currency.StartDate.Substring(0, 4);
+            return c.PadRight(Currency.CertificateLength[kind], '1');
+        }
+
+        private void Type(AxCell cell, int kind, string key, string text)
+        {
+            cell.SetCellString(cuy.SetX(key, kind), cuy.Y, 0, text);
+        }
+
+        /// <summary>从单元格的下拉列表中选第一项（先写入、再触发 DropCellSelected，如用户所选）</summary>
+        private string Pick(AxCell cell, int kind, string key)
+        {
+            Point p = new Point(cuy.SetX(key, kind), cuy.Y);
+            string[] items;
+            if (p.X == 0 || !Ui.Field<Dictionary<Point, string[]>>(cell, "droplists").TryGetValue(p, out items)) return null;
+            Ui.Call(cell, "SelectDropItem", p.X, p.Y, items[0]);
+            return items[0];
+        }
+
+        /// <summary>点击“选择照片”单元格，在打开的文件对话框中选定一张 size×size 的照片</summary>
+        private void ChoosePhoto(Form form, int kind, int size = 100)
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "photo6.bmp");
+            using (Bitmap bmp = new Bitmap(size, size)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
+            object click = new _DCell2000Events_MouseLClickEvent(cuy.SetX("SelectPhoto", kind), cuy.Y, 0);
+            Ui.Run(delegate { Ui.Call(form, "axCell1_MouseLClick", null, click); },
+                delegate (Form dialog)
+                {
+                    if (Ui.IsMessageBox(dialog)) return false;
+                    // Mono 的文件对话框：在“File name”框中填入路径，按“Open”
+                    List<Control> all = new List<Control> { dialog };
+                    for (int i = 0; i < all.Count; i++) foreach (Control c in all[i].Controls) all.Add(c);
+                    all.Find(c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    ((Button)all.Find(c => c is Button && c.Text == "Open")).PerformClick();
+                    return true;
+                });
+        }
+
+        internal DataRow Find(int kind, string name)
+        {
+            string year = Currency.StartDate.Substring(0, 4) + "-" + Currency.EndDate.Substring(0, 4);
+            foreach (DataRow row in new DegreeInfoManager().GetDegreeaData(0, year, kind).Rows)
+                if (row["Name"].ToString() == name) return row;
+            return null;
+        }
+
+        /// <summary>主窗口“新增”打开的记录窗体中填好必填项，学科等级联选择，保存</summary>
+        internal DataRow Add(FrmMain main, int kind, string name, Func<Form, bool> answer = null)
+        {
+            Form form = (Form)Ui.Call(main, "NewRecordForm", kind);
+            form.Show();
+            AxCell cell = Ui.Field<AxCell>(form, "axCell1");
+            Type(cell, kind, "Name", name);
+            Type(cell, kind, "IdentityID", Id(kind));
+            Type(cell, kind, "Birthday", "1990-03-07");
+            Type(cell, kind, "GetDegreeDate", DateTime.Parse(Currency.StartDate).AddMonths(9).ToString("yyyy-MM-dd"));
+            Type(cell, kind, "CertificateID", Certificate(kind));
+            Pick(cell, kind, "Sex");
+            foreach (string key in new[] { "SubjectSort", "FirstSubject", "SecondSubject", "GetDegreeSort", "Domain" })
+                if (cell.GetCellString(cuy.SetX(key, kind), cuy.Y, 0) == "") Pick(cell, kind, key);
+            ChoosePhoto(form, kind);
+            Ui.Run(delegate { Ui.Call(form, "toolStripButton1_Click", null, null); form.Close(); }, answer);
+            return Find(kind, name);
+        }
+
+        [Theory]
+        [InlineData(0)] [InlineData(1)] [InlineData(2)] [InlineData(3)]
+        [InlineData(4)] [InlineData(5)] [InlineData(6)] [InlineData(7)]
+        public void RecordIsAddedAndEditedThroughItsForm(int kind)
+        {
+            FrmMain main = new FrmMain();
+            Ui.Seen.Clear();
+            DataRow row = Add(main, kind, "录入" + kind);
+            Assert.True(row != null, string.Join("\n", Ui.Seen));
+            Assert.Equal("1", row["SexCode"].ToString());
+            Assert.NotEqual("", row["GetDegreeSort"].ToString());
+            Assert.True(((byte[])row["Photo"]).Length > 100);   // 所选照片，不是模型的默认值
+
+            // 修改：主窗口的“修改”打开查询窗体，双击记录打开记录窗体，改姓名后保存
+            FrmSelect select = new FrmSelect(kind, 1, main);
+            select.Show();
+            DataGridView grid = Ui.Field<DataGridView>(select, "dataGridView1");
+            int index = 0;
+            while (!row["ID"].Equals(grid.Rows[index].Cells["ID"].Value)) index++;
+            Ui.Run(delegate { Ui.Call(select, "dataGridView1_CellMouseDoubleClick", null, new DataGridViewCellMouseEventArgs(2, index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))); },
+                delegate (Form form)
+                {
+                    if (Ui.IsMessageBox(form)) return false;
+                    AxCell cell = Ui.Field<AxCell>(form, "axCell1");
+                    Assert.Equal("录入" + kind, cell.GetCellString(cuy.SetX("Name", kind), cuy.Y, 0));
+                    Type(cell, kind, "Name", "修改" + kind);
+                    ChoosePhoto(form, kind);   // 修改状态下另选照片（FrmAddDoctor 原先在此读 d.Photo.Length 而出错）
+                    Ui.Run(delegate { Ui.Call(form, "toolStripButton" + (UpdateButton[kind] + 1) + "_Click", null, null); });
+                    Assert.Contains("PrintPreviewDialog:", Ui.Seen[Ui.Seen.Count - 1]);
+                    Ui.Run(delegate { Ui.Call(form, "toolStripButton" + UpdateButton[kind] + "_Click", null, null); });
+                    form.Close();
+                    return true;
+                });
+            select.Close();
+            Assert.True(Ui.Seen.Exists(s => s.Contains("信息修改成功!")), string.Join("\n", Ui.Seen));
+            DataRow changed = Find(kind, "修改" + kind);
+            Assert.NotNull(changed);
+            Assert.Equal(row["ID"], changed["ID"]);
+            new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(changed["ID"]));
+        }
+    
+        [Fact]
+        public void SecondAddOfTheSamePersonIsWarnedAndNotSavedWhenRefused()
+        {
+            FrmMain main = new FrmMain();
+            DataRow first = Add(main, 1, "重复录入");
+            Ui.Seen.Clear();
+            Add(main, 1, "重复录入", delegate (Form box)
+            {
+                if (!Ui.Describe(box).Contains("已经存在于") && !Ui.Describe(box).Contains("是否要保存信息")) return false;
+                Ui.Answer(box, DialogResult.No);
+                return true;
+            });
+            Assert.Contains(Ui.Seen, s => s.Contains("该条信息已经存在于'学历教育硕士'中"));
+            Assert.Equal(1, new DegreeInfoManager().GetModelInfo("masterinfo", "Name", "重复录入", false).Rows.Count);
+            new DegreeInfoManager().DeleteInfo("masterinfo", Convert.ToInt32(first["ID"]));
+        }
+
+        [Fact]
+        public void RecordWithoutItsRequiredNameIsRefusedWithTheFormsMessage()
+        {
+            Ui.Seen.Clear();
+            Add(new FrmMain(), 1, "");
+            Assert.Contains(Ui.Seen, s => s.Contains("姓名 不能为空!") && s.Contains("否则表单将不能提交"));
+            Assert.Equal(0, new DegreeInfoManager().GetModelInfo("masterinfo", "IdentityID", Id(1), false).Rows.Count);
+        }
+    
+        [Fact]
+        public void TooLargePhotoIsRefusedAndLeavesTheDoctorFormUsable()
+        {
+            Ui.Seen.Clear();
+            Form form = (Form)Ui.Call(new FrmMain(), "NewRecordForm", 0);
+            form.Show();
+            ChoosePhoto(form, 0, (int)Math.Sqrt(Currency.PhotoSize / 3 + 8 * 1024));   // 被拒的照片为 null：FrmAddDoctor 原先读 d.Photo.Length 而出错
+            form.Close();
+            Assert.Contains(Ui.Seen, s => s.Contains("您选择的相片体积太大,应选择小于等于20K的相片"));
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Degree_Logic;
+using Xunit;
+
+namespace Degree.Tests
+{
+    /// <summary>查询窗体（按列查找、删除选中的记录）与批量修改窗体</summary>
+    [Collection("program")]
+    public class SelectTests
+    {
+        private readonly DegreeInfoManager manager = new DegreeInfoManager();
+        private readonly EditorTests editor = new EditorTests();
+
+        private void Save(string name, string identity)
+        {
+            Assert.True(Records.Save(manager, 1, Records.New(1, name, identity), false));
+        }
+
+        [Fact]
+        public void SearchByColumnFindsTheRecordAndDeletesTheCheckedRow()
+        {
+            Save("查找甲", "110101199003071234");
+            Save("查找乙", "110101199003071250");
+            FrmSelect select = new FrmSelect(1, 2, new FrmMain());
+            select.Show();
+            Ui.Field<ComboBox>(select, "cboColName").Text = "姓名";
+            Ui.Field<TextBox>(select, "txtValue").Text = "查找甲";
+            Ui.Call(select, "btnCha_Click", null, null);
+            DataGridView grid = Ui.Field<DataGridView>(select, "dataGridView1");
+            Assert.Equal(1, grid.Rows.Count);
+            Ui.Call(select, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+            Ui.Run(delegate { Ui.Call(select, "btnDelete_Click", null, null); });
+            select.Close();
+            Assert.Null(editor.Find(1, "查找甲"));
+            DataRow other = editor.Find(1, "查找乙");
+            Assert.NotNull(other);
+            manager.DeleteInfo("masterinfo", Convert.ToInt32(other["ID"]));
+        }
+
+        private void Batch(FrmBatchUpdate form, string column, string value, string whereColumn, string whereValue)
+        {
+            Ui.Field<ComboBox>(form, "comboBox1").SelectedIndex = 1;
+            Ui.Field<ComboBox>(form, "cbocol").SelectedItem = column;
+            Ui.Field<TextBox>(form, "txtvalue").Text = value;
+            Ui.Field<CheckBox>(form, "checkBox1").Checked = whereColumn != null;
+            if (whereColumn != null)
+            {
+                Ui.Field<ComboBox>(form, "cbowhere").SelectedItem = whereColumn;
+                Ui.Field<TextBox>(form, "txtwhere").Text = whereValue;
+            }
+            Ui.Run(delegate { Ui.Call(form, "btnOk_Click", null, null); });
+        }
+
+        [Fact]
+        public void BatchUpdateSetsAColumnOverTheTableOrWhereTheConditionHolds()
+        {
+            Save("批改甲", "110101199003071234");
+            Save("批改乙", "110101199003071250");
+            Ui.Seen.Clear();
+            FrmBatchUpdate form = new FrmBatchUpdate(new FrmMain());
+            form.Show();
+            Batch(form, "导师姓名", "王老师", null, null);
+            Batch(form, "导师姓名", "李老师", "姓名", "批改乙");
+            form.Close();
+            Assert.True(Ui.Seen.Exists(s => s.Contains("已经成功修改了2条数据")), string.Join("\n", Ui.Seen));
+            DataRow a = editor.Find(1, "批改甲"), b = editor.Find(1, "批改乙");
+            Assert.Equal("王老师", a["MentorName"]);
+            Assert.Equal("李老师", b["MentorName"]);
+            manager.DeleteInfo("masterinfo", Convert.ToInt32(a["ID"]));
+            manager.DeleteInfo("masterinfo", Convert.ToInt32(b["ID"]));
+        }
+    }
+}
