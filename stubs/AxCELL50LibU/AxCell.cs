@@ -94,7 +94,7 @@ namespace AxCELL50LibU
                 cell.Style.BackColor = Color.FromArgb(235, 240, 250);
             }
             grid.AutoResizeColumns();
-            foreach (DataGridViewColumn c in grid.Columns) c.Width = Math.Max(c.Width, 100);
+            foreach (DataGridViewColumn c in grid.Columns) c.Width = Math.Max(c.Width, 80);
             return 1;
         }
 
@@ -147,6 +147,8 @@ namespace AxCELL50LibU
         public void SetCellImage(int col, int row, int sheet, int imageIndex, int style, int halign, int valign)
         {
             cellImages[new Point(col, row)] = imageIndex;
+            SetSize(Math.Max(col, grid.ColumnCount), Math.Max(row, grid.RowCount));
+            grid.Rows[row - 1].Height = Math.Max(grid.Rows[row - 1].Height, 80);   // 照片所在行加高，以便看清
             grid.Invalidate();
         }
 
@@ -250,9 +252,17 @@ namespace AxCELL50LibU
                 Rectangle cell = new Rectangle(x, y, grid.Columns[col - 1].Width, grid.Rows[row - 1].Height);
                 for (int c = col + 1; !merge.IsEmpty && c < merge.Right; c++) cell.Width += grid.Columns[c - 1].Width;
                 if (!noGrid.Contains(p)) g.DrawRectangle(Pens.Black, cell);
-                if (cellImages.TryGetValue(p, out index) && index < images.Count) g.DrawImage(images[index], cell);
+                if (cellImages.TryGetValue(p, out index) && index < images.Count) g.DrawImage(images[index], Fit(images[index], cell));
                 else g.DrawString(GetCellString(col, row, 0), grid.Font, Brushes.Black, cell, new StringFormat { LineAlignment = StringAlignment.Center });
             }
+        }
+
+        /// <summary>图片按原比例放进单元格中央</summary>
+        private static Rectangle Fit(Image img, Rectangle cell)
+        {
+            float k = Math.Min((float)cell.Width / img.Width, (float)cell.Height / img.Height);
+            Size size = new Size((int)(img.Width * k), (int)(img.Height * k));
+            return new Rectangle(cell.X + (cell.Width - size.Width) / 2, cell.Y + (cell.Height - size.Height) / 2, size.Width, size.Height);
         }
 
         private void SetSize(int cols, int rows)
@@ -278,6 +288,7 @@ namespace AxCELL50LibU
             string[] items;
             if (workbookReadonly || !droplists.TryGetValue(new Point(col, row), out items)) return;
             ContextMenuStrip menu = new ContextMenuStrip();
+            menu.Closed += delegate { grid.Focus(); };   // 列表关闭后键盘输入回到表格
             foreach (string item in items)
             {
                 string text = item;
@@ -331,7 +342,7 @@ namespace AxCELL50LibU
                 for (int c = merge.Left + 1; c < merge.Right; c++) textBounds.Width += grid.Columns[c - 1].Width;
             }
             if (cellImages.TryGetValue(p, out index) && index < images.Count)
-                e.Graphics.DrawImage(images[index], e.CellBounds);
+                e.Graphics.DrawImage(images[index], Fit(images[index], e.CellBounds));
             else
                 TextRenderer.DrawText(e.Graphics, text, grid.Font, textBounds, Color.Black, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             e.Handled = true;

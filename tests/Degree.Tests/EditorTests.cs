@@ -111,6 +111,7 @@ namespace Degree.Tests
                     if (Ui.IsMessageBox(form)) return false;
                     AxCell cell = Ui.Field<AxCell>(form, "axCell1");
                     Assert.Equal("录入" + kind, cell.GetCellString(cuy.SetX("Name", kind), cuy.Y, 0));
+                    Assert.Equal("", cell.GetCellString(cuy.SetX(kind == 7 ? "GraduateDate" : "ThesisanswerDate", kind), cuy.Y, 0));   // 未填的日期显示为空
                     Type(cell, kind, "Name", "修改" + kind);
                     ChoosePhoto(form, kind);   // 修改状态下另选照片（FrmAddDoctor 原先在此读 d.Photo.Length 而出错）
                     Ui.Run(delegate { Ui.Call(form, "toolStripButton" + (UpdateButton[kind] + 1) + "_Click", null, null); });

@@ -549,7 +549,7 @@ namespace Degree_Logic
             {
                 tempStr = tempStr.Remove(tempStr.LastIndexOf("0:00:00"));
             }
-            if (tempStr.Trim() == "0001-01-01" || tempStr.Trim() == "0001-1-1")
+            if (tempStr.Trim() == "0001-01-01" || tempStr.Trim() == "0001-1-1" || tempStr.Trim() == "0001/1/1")
             {
                 tempStr = "";
             }
