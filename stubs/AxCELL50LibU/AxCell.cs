@@ -202,18 +202,23 @@ namespace AxCELL50LibU
             doc.BeginPrint += delegate { printRow = 0; };
             doc.PrintPage += delegate (object s, PrintPageEventArgs e)
             {
-                // 按表格的列宽、行高画出各单元格（超出页宽时缩小），一页放不下时续页
-                Rectangle m = e.MarginBounds;
+                // 按表格的列宽、行高画出各单元格（超出页宽时缩小），一页放不下时续页。
+                // 不用变换；送往打印机时以磅为单位：Mono 打印到 PostScript 时文字按磅定位（预览则按 1/100 英寸）
+                bool paper = !doc.PrintController.IsPreview;
+                if (paper) e.Graphics.PageUnit = GraphicsUnit.Point;
+                float u = paper ? 0.72f : 1f, px = paper ? 0.75f : 100f / 96;   // 1/100 英寸、一个屏幕像素各合多少页面单位
+                RectangleF m = new RectangleF(e.MarginBounds.X * u, e.MarginBounds.Y * u, e.MarginBounds.Width * u, e.MarginBounds.Height * u);
                 int width = 1;
                 foreach (DataGridViewColumn c in grid.Columns) width += c.Width;
-                float k = Math.Min(1f, (float)m.Width / width);
-                e.Graphics.TranslateTransform(m.Left, m.Top);
-                e.Graphics.ScaleTransform(k, k);
-                int y = 0;
-                for (; printRow < grid.RowCount && (y == 0 || (y + grid.Rows[printRow].Height) * k <= m.Height); printRow++)
+                float k = Math.Min(px, m.Width / width);
+                using (Font font = new Font(grid.Font.FontFamily, grid.Font.SizeInPoints * k / px, GraphicsUnit.Point))
                 {
-                    PrintRow(e.Graphics, printRow + 1, y);
-                    y += grid.Rows[printRow].Height;
+                    int y = 0;
+                    for (; printRow < grid.RowCount && (y == 0 || (y + grid.Rows[printRow].Height) * k <= m.Height); printRow++)
+                    {
+                        PrintRow(e.Graphics, font, printRow + 1, y, r => new RectangleF(m.X + r.X * k, m.Y + r.Y * k, r.Width * k, r.Height * k));
+                        y += grid.Rows[printRow].Height;
+                    }
                 }
                 e.HasMorePages = printRow < grid.RowCount;
             };
@@ -222,6 +227,15 @@ namespace AxCELL50LibU
                 dlg.Document = doc;
                 dlg.ClientSize = new Size(800, 900);
                 dlg.PrintPreviewControl.Zoom = 0.75;
+                // Mono 的预览窗口中“打印”按钮（Tag 为 0）未实现：点它时把文档送往默认打印机
+                foreach (Control c in dlg.Controls)
+                    if (c is ToolBar)
+                        ((ToolBar)c).ButtonClick += delegate (object s, ToolBarButtonClickEventArgs e)
+                        {
+                            if (!Equals(e.Button.Tag, 0)) return;
+                            doc.PrintController = new StandardPrintController();
+                            doc.Print();
+                        };
                 dlg.ShowDialog(FindForm());
             }
             return 1;
@@ -241,7 +255,7 @@ namespace AxCELL50LibU
             return 1;
         }
 
-        private void PrintRow(Graphics g, int row, int y)
+        private void PrintRow(Graphics g, Font font, int row, int y, Func<Rectangle, RectangleF> toPage)
         {
             int x = 0, index;
             for (int col = 1; col <= grid.ColumnCount; x += grid.Columns[col - 1].Width, col++)
@@ -251,9 +265,15 @@ namespace AxCELL50LibU
                 if (!merge.IsEmpty && p != merge.Location) continue;
                 Rectangle cell = new Rectangle(x, y, grid.Columns[col - 1].Width, grid.Rows[row - 1].Height);
                 for (int c = col + 1; !merge.IsEmpty && c < merge.Right; c++) cell.Width += grid.Columns[c - 1].Width;
-                if (!noGrid.Contains(p)) g.DrawRectangle(Pens.Black, cell);
-                if (cellImages.TryGetValue(p, out index) && index < images.Count) g.DrawImage(images[index], Fit(images[index], cell));
-                else g.DrawString(GetCellString(col, row, 0), grid.Font, Brushes.Black, cell, new StringFormat { LineAlignment = StringAlignment.Center });
+                RectangleF page = toPage(cell);
+                if (!noGrid.Contains(p)) g.DrawRectangle(Pens.Black, page.X, page.Y, page.Width, page.Height);
+                if (cellImages.TryGetValue(p, out index) && index < images.Count) g.DrawImage(images[index], toPage(Fit(images[index], cell)));
+                else
+                {
+                    g.SetClip(page);
+                    g.DrawString(GetCellString(col, row, 0), font, Brushes.Black, page.X + 1, page.Y + (page.Height - font.GetHeight(g)) / 2);
+                    g.ResetClip();
+                }
             }
         }
 
