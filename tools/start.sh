@@ -8,7 +8,7 @@ cd "$root"
 bash tools/setup.sh
 dotnet build 002_Degree/Degree.csproj -nologo -v:q -clp:ErrorsOnly
 bash tools/startdb.sh
-bash tools/printer.sh
+bash tools/printer.sh || echo "打印机未能启动：打印预览将提示没有打印机"
 cd 002_Degree/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then
     exec mono Degree.exe

@@ -9,7 +9,7 @@ cd "$root"
 bash tools/setup.sh
 dotnet build Degree.slnx -nologo -v:q -clp:ErrorsOnly
 bash tools/startdb.sh
-bash tools/printer.sh
+bash tools/printer.sh || echo "打印机未能启动：打印预览将提示没有打印机"
 out="$root/tests/Degree.Tests/bin/Debug/net48"
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)
 # Application.StartupPath 是入口程序所在目录：把运行器放到测试程序旁边，程序读取的文件就在那里

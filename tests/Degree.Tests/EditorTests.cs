@@ -59,6 +59,17 @@ namespace Degree.Tests
                 });
         }
 
+        /// <summary>对含这些文字之一的消息框回答“否”，其余照常</summary>
+        private static Func<Form, bool> SayNo(params string[] texts)
+        {
+            return delegate (Form box)
+            {
+                if (!Array.Exists(texts, t => Ui.Describe(box).Contains(t))) return false;
+                Ui.Answer(box, DialogResult.No);
+                return true;
+            };
+        }
+
         internal DataRow Find(int kind, string name)
         {
             string year = Currency.StartDate.Substring(0, 4) + "-" + Currency.EndDate.Substring(0, 4);
@@ -127,19 +138,14 @@ namespace Degree.Tests
             Assert.Equal(row["ID"], changed["ID"]);
             new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(changed["ID"]));
         }
-    
+
         [Fact]
         public void SecondAddOfTheSamePersonIsWarnedAndNotSavedWhenRefused()
         {
             FrmMain main = new FrmMain();
             DataRow first = Add(main, 1, "重复录入");
             Ui.Seen.Clear();
-            Add(main, 1, "重复录入", delegate (Form box)
-            {
-                if (!Ui.Describe(box).Contains("已经存在于") && !Ui.Describe(box).Contains("是否要保存信息")) return false;
-                Ui.Answer(box, DialogResult.No);
-                return true;
-            });
+            Add(main, 1, "重复录入", SayNo("已经存在于", "是否要保存信息"));
             Assert.Contains(Ui.Seen, s => s.Contains("该条信息已经存在于'学历教育硕士'中"));
             Assert.Equal(1, new DegreeInfoManager().GetModelInfo("masterinfo", "Name", "重复录入", false).Rows.Count);
             new DegreeInfoManager().DeleteInfo("masterinfo", Convert.ToInt32(first["ID"]));
@@ -149,11 +155,11 @@ namespace Degree.Tests
         public void RecordWithoutItsRequiredNameIsRefusedWithTheFormsMessage()
         {
             Ui.Seen.Clear();
-            Add(new FrmMain(), 1, "");
+            Add(new FrmMain(), 1, "", SayNo("是否要保存信息"));
             Assert.Contains(Ui.Seen, s => s.Contains("姓名 不能为空!") && s.Contains("否则表单将不能提交"));
             Assert.Equal(0, new DegreeInfoManager().GetModelInfo("masterinfo", "IdentityID", Id(1), false).Rows.Count);
         }
-    
+
         [Fact]
         public void TooLargePhotoIsRefusedAndLeavesTheDoctorFormUsable()
         {

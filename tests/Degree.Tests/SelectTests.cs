@@ -58,13 +58,14 @@ namespace Degree.Tests
         {
             Save("批改甲", "110101199003071234");
             Save("批改乙", "110101199003071250");
+            int all = manager.GetModelInfo("masterinfo", "Name", "", true).Rows.Count;
             Ui.Seen.Clear();
             FrmBatchUpdate form = new FrmBatchUpdate(new FrmMain());
             form.Show();
             Batch(form, "导师姓名", "王老师", null, null);
             Batch(form, "导师姓名", "李老师", "姓名", "批改乙");
             form.Close();
-            Assert.True(Ui.Seen.Exists(s => s.Contains("已经成功修改了2条数据")), string.Join("\n", Ui.Seen));
+            Assert.True(Ui.Seen.Exists(s => s.Contains("已经成功修改了" + all + "条数据")), string.Join("\n", Ui.Seen));
             DataRow a = editor.Find(1, "批改甲"), b = editor.Find(1, "批改乙");
             Assert.Equal("王老师", a["MentorName"]);
             Assert.Equal("李老师", b["MentorName"]);
