@@ -4,6 +4,8 @@
 // 模板文件（.cll）在此是纯文本：UTF-8，每行一个单元格“列<TAB>行<TAB>文字”，
 // 以 # 开头的行是注释，可选的首行“#size<TAB>列数<TAB>行数”给出表格大小；
 // 模板中有文字的单元格是标签（只读）。Login 是组件的许可证注册：始终拒绝。
+// 下拉列表单元格点击时弹出列表，选中项先写入单元格再触发 DropCellSelected；ChangeCell 只在用户改动输入时触发。
+// PrintPreview 用 WinForms 的打印预览画出各单元格（要有打印机：见 README“Printing”）。
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
