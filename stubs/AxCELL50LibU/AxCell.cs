@@ -4,6 +4,8 @@
 // 模板文件（.cll）在此是纯文本：UTF-8，每行一个单元格“列<TAB>行<TAB>文字”，
 // 以 # 开头的行是注释，可选的首行“#size<TAB>列数<TAB>行数”给出表格大小；
 // 模板中有文字的单元格是标签（只读）。Login 是组件的许可证注册：始终拒绝。
+// 下拉列表单元格点击时弹出列表，选中项先写入单元格再触发 DropCellSelected；ChangeCell 只在用户改动输入时触发。
+// PrintPreview 用 WinForms 的打印预览画出各单元格（要有打印机：见 README“Printing”）。
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -26,6 +28,8 @@ namespace AxCELL50LibU
         private readonly PageSettings pageSettings = new PageSettings();
         private bool workbookReadonly;
         private bool filling;
+        private string editText;
+        private int printRow;
 
         public event _DCell2000Events_MouseLClickEventHandler MouseLClick;
         public event _DCell2000Events_DropCellSelectedEventHandler DropCellSelected;
@@ -45,6 +49,7 @@ namespace AxCELL50LibU
             grid.MultiSelect = false;
             grid.BackgroundColor = Color.White;
             grid.CellMouseClick += grid_CellMouseClick;
+            grid.CellBeginEdit += delegate (object s, DataGridViewCellCancelEventArgs e) { editText = GetCellString(e.ColumnIndex + 1, e.RowIndex + 1, 0); };
             grid.CellEndEdit += grid_CellEndEdit;
             grid.CurrentCellChanged += grid_CurrentCellChanged;
             grid.CellPainting += grid_CellPainting;
@@ -91,11 +96,13 @@ namespace AxCELL50LibU
                 cell.Style.BackColor = Color.FromArgb(235, 240, 250);
             }
             grid.AutoResizeColumns();
+            foreach (DataGridViewColumn c in grid.Columns) c.Width = Math.Max(c.Width, 80);
             return 1;
         }
 
         public string GetCellString(int col, int row, int sheet)
         {
+            if (grid.IsCurrentCellInEditMode) grid.EndEdit();   // 正在输入的文字先写入单元格
             if (col < 1 || row < 1 || col > grid.ColumnCount || row > grid.RowCount) return "";
             object v = grid[col - 1, row - 1].Value;
             return v == null ? "" : v.ToString();
@@ -127,17 +134,23 @@ namespace AxCELL50LibU
             cell.ReadOnly = type == 5;
         }
 
-        /// <summary>把图片文件加入控件的图片列表，返回其索引</summary>
+        /// <summary>把图片文件加入控件的图片列表，返回其索引；文件不存在或不是图片时返回 -1</summary>
         public int AddImage(string path)
         {
-            using (Image img = Image.FromFile(path.Replace('\\', '/')))
-                images.Add(new Bitmap(img));
+            try
+            {
+                using (Image img = Image.FromFile(path.Replace('\\', '/')))
+                    images.Add(new Bitmap(img));
+            }
+            catch (Exception) { return -1; }
             return images.Count - 1;
         }
 
         public void SetCellImage(int col, int row, int sheet, int imageIndex, int style, int halign, int valign)
         {
             cellImages[new Point(col, row)] = imageIndex;
+            SetSize(Math.Max(col, grid.ColumnCount), Math.Max(row, grid.RowCount));
+            grid.Rows[row - 1].Height = Math.Max(grid.Rows[row - 1].Height, 80);   // 照片所在行加高，以便看清
             grid.Invalidate();
         }
 
@@ -188,25 +201,43 @@ namespace AxCELL50LibU
         {
             PrintDocument doc = new PrintDocument();
             doc.DefaultPageSettings = pageSettings;
+            doc.BeginPrint += delegate { printRow = 0; };
             doc.PrintPage += delegate (object s, PrintPageEventArgs e)
             {
-                Size size = new Size(grid.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + 2,
-                                     grid.Rows.GetRowsHeight(DataGridViewElementStates.Visible) + 2);
-                using (Bitmap bmp = new Bitmap(Math.Max(size.Width, 1), Math.Max(size.Height, 1)))
+                // 按表格的列宽、行高画出各单元格（超出页宽时缩小），一页放不下时续页。
+                // 不用变换；送往打印机时以磅为单位：Mono 打印到 PostScript 时文字按磅定位（预览则按 1/100 英寸）
+                bool paper = !doc.PrintController.IsPreview;
+                if (paper) e.Graphics.PageUnit = GraphicsUnit.Point;
+                float u = paper ? 0.72f : 1f, px = paper ? 0.75f : 100f / 96;   // 1/100 英寸、一个屏幕像素各合多少页面单位
+                RectangleF m = new RectangleF(e.MarginBounds.X * u, e.MarginBounds.Y * u, e.MarginBounds.Width * u, e.MarginBounds.Height * u);
+                int width = 1;
+                foreach (DataGridViewColumn c in grid.Columns) width += c.Width;
+                float k = Math.Min(px, m.Width / width);
+                using (Font font = new Font(grid.Font.FontFamily, grid.Font.SizeInPoints * k / px, GraphicsUnit.Point))
                 {
-                    Size old = grid.Size;
-                    grid.Dock = DockStyle.None;
-                    grid.Size = size;
-                    grid.DrawToBitmap(bmp, new Rectangle(Point.Empty, size));
-                    grid.Dock = DockStyle.Fill;
-                    Rectangle m = e.MarginBounds;
-                    float k = Math.Min(1f, Math.Min((float)m.Width / size.Width, (float)m.Height / size.Height));
-                    e.Graphics.DrawImage(bmp, m.Left, m.Top, size.Width * k, size.Height * k);
+                    int y = 0;
+                    for (; printRow < grid.RowCount && (y == 0 || (y + grid.Rows[printRow].Height) * k <= m.Height); printRow++)
+                    {
+                        PrintRow(e.Graphics, font, printRow + 1, y, r => new RectangleF(m.X + r.X * k, m.Y + r.Y * k, r.Width * k, r.Height * k));
+                        y += grid.Rows[printRow].Height;
+                    }
                 }
+                e.HasMorePages = printRow < grid.RowCount;
             };
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
                 dlg.Document = doc;
+                dlg.ClientSize = new Size(800, 900);
+                dlg.PrintPreviewControl.Zoom = 0.75;
+                // Mono 的预览窗口中“打印”按钮（Tag 为 0）未实现：点它时把文档送往默认打印机
+                foreach (Control c in dlg.Controls)
+                    if (c is ToolBar)
+                        ((ToolBar)c).ButtonClick += delegate (object s, ToolBarButtonClickEventArgs e)
+                        {
+                            if (!Equals(e.Button.Tag, 0)) return;
+                            doc.PrintController = new StandardPrintController();
+                            doc.Print();
+                        };
                 dlg.ShowDialog(FindForm());
             }
             return 1;
@@ -224,6 +255,36 @@ namespace AxCELL50LibU
             }
             File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
             return 1;
+        }
+
+        private void PrintRow(Graphics g, Font font, int row, int y, Func<Rectangle, RectangleF> toPage)
+        {
+            int x = 0, index;
+            for (int col = 1; col <= grid.ColumnCount; x += grid.Columns[col - 1].Width, col++)
+            {
+                Point p = new Point(col, row);
+                Rectangle merge = merges.Find(r => r.Contains(p));
+                if (!merge.IsEmpty && p != merge.Location) continue;
+                Rectangle cell = new Rectangle(x, y, grid.Columns[col - 1].Width, grid.Rows[row - 1].Height);
+                for (int c = col + 1; !merge.IsEmpty && c < merge.Right; c++) cell.Width += grid.Columns[c - 1].Width;
+                RectangleF page = toPage(cell);
+                if (!noGrid.Contains(p)) g.DrawRectangle(Pens.Black, page.X, page.Y, page.Width, page.Height);
+                if (cellImages.TryGetValue(p, out index) && index < images.Count) g.DrawImage(images[index], toPage(Fit(images[index], cell)));
+                else
+                {
+                    g.SetClip(page);
+                    g.DrawString(GetCellString(col, row, 0), font, Brushes.Black, page.X + 1, page.Y + (page.Height - font.GetHeight(g)) / 2);
+                    g.ResetClip();
+                }
+            }
+        }
+
+        /// <summary>图片按原比例放进单元格中央</summary>
+        private static Rectangle Fit(Image img, Rectangle cell)
+        {
+            float k = Math.Min((float)cell.Width / img.Width, (float)cell.Height / img.Height);
+            Size size = new Size((int)(img.Width * k), (int)(img.Height * k));
+            return new Rectangle(cell.X + (cell.Width - size.Width) / 2, cell.Y + (cell.Height - size.Height) / 2, size.Width, size.Height);
         }
 
         private void SetSize(int cols, int rows)
@@ -249,6 +310,7 @@ namespace AxCELL50LibU
             string[] items;
             if (workbookReadonly || !droplists.TryGetValue(new Point(col, row), out items)) return;
             ContextMenuStrip menu = new ContextMenuStrip();
+            menu.Closed += delegate { grid.Focus(); };   // 列表关闭后键盘输入回到表格
             foreach (string item in items)
             {
                 string text = item;
@@ -270,7 +332,7 @@ namespace AxCELL50LibU
             string text = GetCellString(e.ColumnIndex + 1, e.RowIndex + 1, 0);
             int approve = 1;
             if (EditFinish != null) EditFinish(this, new _DCell2000Events_EditFinishEvent(text, approve));
-            if (ChangeCell != null) ChangeCell(this, new _DCell2000Events_ChangeCellEvent(e.ColumnIndex + 1, e.RowIndex + 1, text));
+            if (ChangeCell != null && text != editText) ChangeCell(this, new _DCell2000Events_ChangeCellEvent(e.ColumnIndex + 1, e.RowIndex + 1, text));
         }
 
         private Point lastCell = new Point(1, 1);
@@ -302,7 +364,7 @@ namespace AxCELL50LibU
                 for (int c = merge.Left + 1; c < merge.Right; c++) textBounds.Width += grid.Columns[c - 1].Width;
             }
             if (cellImages.TryGetValue(p, out index) && index < images.Count)
-                e.Graphics.DrawImage(images[index], e.CellBounds);
+                e.Graphics.DrawImage(images[index], Fit(images[index], e.CellBounds));
             else
                 TextRenderer.DrawText(e.Graphics, text, grid.Font, textBounds, Color.Black, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             e.Handled = true;
