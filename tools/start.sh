@@ -3,6 +3,7 @@
 # 没有显示器时在 Xvfb 中运行（DISPLAY 未设置时）。登录：admin / admin
 set -euo pipefail
 export LANG=zh_CN.UTF-8
+export PATH="$PATH:/usr/local/sbin:/usr/sbin:/sbin"
 root=$(cd "$(dirname "$0")/.." && pwd)
 cd "$root"
 bash tools/setup.sh

@@ -4,6 +4,7 @@
 set -euo pipefail
 # 程序按中文 Windows 的区域设置写成（日期格式 2010/7/1）
 export LANG=zh_CN.UTF-8
+export PATH="$PATH:/usr/local/sbin:/usr/sbin:/sbin"
 root=$(cd "$(dirname "$0")/.." && pwd)
 cd "$root"
 bash tools/setup.sh
