@@ -34,7 +34,13 @@ namespace Degree
 				return;
 			}
 			if (new FrmLogin().ShowDialog() == DialogResult.OK)
+			{
+				// 距上次备份已到规定的间隔天数（SystemConfig.xml 的 BackAlternationTime）时提示备份到程序目录的 backdatabase
+				BackUp back = new BackUp();
+				if (back.TisBack() > 0 && MessageBox.Show("距上次数据备份已到规定的间隔天数,是否现在备份数据?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && back.BackDatabase(""))
+					back.BackSet();
 				Application.Run(new FrmMain());
+			}
 		}
 	}
 }
