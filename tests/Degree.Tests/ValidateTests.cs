@@ -103,5 +103,19 @@ namespace Degree.Tests
             }
             Assert.True(enabledWhenDone);
         }
+    
+        [Fact]
+        public void MasterNotGrantedByFirstLevelSubjectNeedsItsSecondLevelSubject()
+        {
+            object m = Records.New(1, "缺二级学科", "110101199003076789");
+            Records.Set(m, "ISConfet", false);
+            Assert.True(Records.Save(new DegreeInfoManager(), 1, m, false));
+            DataCheck dck = new DataCheck();
+            System.Data.DataRow row = null;
+            foreach (System.Data.DataRow r in dck.GetDegreeDataTable("masterinfo", DataCheck.WorkYears).Rows)
+                if (r["Name"].ToString() == "缺二级学科") row = r;
+            new Obtatix_SQLHelper().ExecDataWork("delete from masterinfo where Name='缺二级学科'");
+            Assert.Contains("二级学科 不能为空", dck.CheckSingle(Application.StartupPath + "/ValadatorConfigs/masterinfo.xml", row, "", ""));
+        }
     }
 }

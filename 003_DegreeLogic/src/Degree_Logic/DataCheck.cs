@@ -554,7 +554,7 @@ namespace Degree_Logic
                         {
                             if (xn.ChildNodes[0].InnerText == "SecondSubject")
                             {
-                                if (dr["ISConfet"].ToString() == "否")
+                                if (dr["ISConfet"].ToString() == "否" || dr["ISConfet"].ToString() == "0")
                                 {
                                     returnString = returnString + xn.ChildNodes[1].InnerText + " 不能为空!\r\n";
                                 }
