@@ -17,7 +17,9 @@ runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2
 cp "$runner"/* "$out/"
 mkdir -p "$root/tests/results"
 set +e
-(cd "$out" && timeout 2400 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Degree.Tests.dll -noappdomain -parallel none -xml "$root/tests/results/results.xml" "$@")
+# 测试用单独的主目录：不受本机 Mono 保存的对话框状态（如已不存在的上次文件夹）影响
+testhome=$(mktemp -d)
+(cd "$out" && HOME="$testhome" timeout 2400 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Degree.Tests.dll -noappdomain -parallel none -xml "$root/tests/results/results.xml" "$@")
 code=$?
 set -e
 python3 - "$root/tests/results/results.xml" <<'PY'
