@@ -72,10 +72,7 @@ namespace Degree.Tests
 
         internal DataRow Find(int kind, string name)
         {
-            string year = Currency.StartDate.Substring(0, 4) + "-" + Currency.EndDate.Substring(0, 4);
-            foreach (DataRow row in new DegreeInfoManager().GetDegreeaData(0, year, kind).Rows)
-                if (row["Name"].ToString() == name) return row;
-            return null;
+            return Records.Find(new DegreeInfoManager(), kind, name);
         }
 
         /// <summary>主窗口“新增”打开的记录窗体中填好必填项，学科等级联选择，保存</summary>

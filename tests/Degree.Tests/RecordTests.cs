@@ -11,16 +11,9 @@ namespace Degree.Tests
     {
         private readonly DegreeInfoManager manager = new DegreeInfoManager();
 
-        private string WorkYear
-        {
-            get { return Currency.StartDate.Substring(0, 4) + "-" + Currency.EndDate.Substring(0, 4); }
-        }
-
         private DataRow Find(int kind, string name)
         {
-            foreach (DataRow row in manager.GetDegreeaData(0, WorkYear, kind).Rows)
-                if (row["Name"].ToString() == name) return row;
-            return null;
+            return Records.Find(manager, kind, name);
         }
 
         [Theory]

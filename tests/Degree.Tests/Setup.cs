@@ -37,6 +37,15 @@ namespace Degree.Tests
             return m;
         }
 
+        /// <summary>本工作年度中按姓名找到的记录（经 GetDegreeaData 分页查询的第一页）</summary>
+        public static System.Data.DataRow Find(DegreeInfoManager manager, int kind, string name)
+        {
+            string year = Currency.StartDate.Substring(0, 4) + "-" + Currency.EndDate.Substring(0, 4);
+            foreach (System.Data.DataRow row in manager.GetDegreeaData(0, year, kind).Rows)
+                if (row["Name"].ToString() == name) return row;
+            return null;
+        }
+
         public static void Set(object model, string property, object value)
         {
             PropertyInfo p = model.GetType().GetProperty(property);
