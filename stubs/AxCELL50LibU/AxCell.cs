@@ -306,6 +306,7 @@ namespace AxCELL50LibU
         {
             if (e.Button != MouseButtons.Left || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             int col = e.ColumnIndex + 1, row = e.RowIndex + 1;
+            grid.Focus();   // 消息框或选择窗体关闭后，点击单元格即把键盘输入交回表格
             if (MouseLClick != null) MouseLClick(this, new _DCell2000Events_MouseLClickEvent(col, row, 0));
             string[] items;
             if (workbookReadonly || !droplists.TryGetValue(new Point(col, row), out items)) return;
@@ -322,6 +323,7 @@ namespace AxCELL50LibU
         /// <summary>从下拉列表选中一项：先写入单元格，再触发 DropCellSelected</summary>
         private void SelectDropItem(int col, int row, string text)
         {
+            if (grid.IsCurrentCellInEditMode) grid.CancelEdit();   // 点击当前单元格时开始的输入不得在离开时覆盖所选项
             SetCellString(col, row, 0, text);
             if (DropCellSelected != null) DropCellSelected(this, new _DCell2000Events_DropCellSelectedEvent(col, row));
         }

@@ -40,8 +40,8 @@ namespace Degree.Tests
             return items[0];
         }
 
-        /// <summary>点击“选择照片”单元格，在打开的文件对话框中选定一张 size×size 的照片</summary>
-        private void ChoosePhoto(Form form, int kind, int size = 100)
+        /// <summary>点击“选择照片”单元格，在打开的文件对话框中选定一张 size×size 的照片（默认不到 10K）</summary>
+        private void ChoosePhoto(Form form, int kind, int size = 50)
         {
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "photo6.bmp");
             using (Bitmap bmp = new Bitmap(size, size)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -155,6 +155,22 @@ namespace Degree.Tests
             Add(new FrmMain(), 1, "", SayNo("是否要保存信息"));
             Assert.Contains(Ui.Seen, s => s.Contains("姓名 不能为空!") && s.Contains("否则表单将不能提交"));
             Assert.Equal(0, new DegreeInfoManager().GetModelInfo("masterinfo", "IdentityID", Id(1), false).Rows.Count);
+        }
+
+        [Fact]
+        public void DropItemPickedInACellBeingEditedStaysWhenTheCellIsLeft()
+        {
+            Form form = (Form)Ui.Call(new FrmMain(), "NewRecordForm", 0);
+            form.Show();
+            AxCell cell = Ui.Field<AxCell>(form, "axCell1");
+            DataGridView grid = Ui.Field<DataGridView>(cell, "grid");
+            int col = cuy.SetX("GetDegreeSort", 0);
+            grid.CurrentCell = grid[col - 1, cuy.Y - 1];
+            grid.BeginEdit(true);   // 点击已是当前单元格的下拉列表单元格：开始输入
+            string item = Pick(cell, 0, "GetDegreeSort");
+            grid.CurrentCell = grid[0, 0];   // 离开该单元格
+            Assert.Equal(item, cell.GetCellString(col, cuy.Y, 0));
+            Ui.Run(delegate { form.Close(); }, SayNo("是否要保存信息"));
         }
 
         [Fact]

@@ -64,9 +64,9 @@ namespace Degree.Tests
         [Fact]
         public void SlightlyTooLargePhotoIsStoredAsItsShrunkJpeg()
         {
-            // 180x200 的 24 位 BMP：105.5K，介于 PhotoSize（100K）与 PhotoSize+10K 之间
+            // 60x70 的 24 位 BMP：12.4K，介于 PhotoSize（10K）与 PhotoSize+10K 之间
             string path = Path.GetTempFileName();
-            new Bitmap(180, 200, PixelFormat.Format24bppRgb).Save(path, ImageFormat.Bmp);
+            new Bitmap(60, 70, PixelFormat.Format24bppRgb).Save(path, ImageFormat.Bmp);
             Assert.InRange(new FileInfo(path).Length, Currency.PhotoSize + 1, Currency.PhotoSize + 10 * 1024 - 1);
             PhotoManager photo = new PhotoManager();
             byte[] stored = null;

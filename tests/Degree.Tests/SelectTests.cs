@@ -39,6 +39,32 @@ namespace Degree.Tests
             manager.DeleteInfo("masterinfo", Convert.ToInt32(other["ID"]));
         }
 
+        [Fact]
+        public void NewSearchFromALaterPageStartsAtTheFirstPage()
+        {
+            Save("翻页甲", "110101199003071234");
+            Save("翻页乙", "110101199003071250");
+            int pageRow = Currency.PageRow;
+            Currency.PageRow = 1;
+            try
+            {
+                FrmSelect select = new FrmSelect(1, 1, new FrmMain());
+                select.Show();
+                Ui.Call(select, "btnNext_Click", null, null);   // 下一页
+                Ui.Field<ComboBox>(select, "cboColName").Text = "姓名";
+                Ui.Field<TextBox>(select, "txtValue").Text = "翻页甲";
+                Ui.Call(select, "btnCha_Click", null, null);
+                Assert.Equal(1, Ui.Field<DataGridView>(select, "dataGridView1").Rows.Count);
+                select.Close();
+            }
+            finally
+            {
+                Currency.PageRow = pageRow;
+                foreach (string name in new[] { "翻页甲", "翻页乙" })
+                    manager.DeleteInfo("masterinfo", Convert.ToInt32(editor.Find(1, name)["ID"]));
+            }
+        }
+
         private void Batch(FrmBatchUpdate form, string column, string value, string whereColumn, string whereValue)
         {
             Ui.Field<ComboBox>(form, "comboBox1").SelectedIndex = 1;

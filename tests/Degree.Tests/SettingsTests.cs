@@ -18,7 +18,7 @@ namespace Degree.Tests
             Assert.Equal("2026-9-1", Currency.StartDate);
             Assert.Equal("2027-8-31", Currency.EndDate);
             Assert.Equal(20, Currency.PageRow);
-            Assert.Equal(100 * 1024, Currency.PhotoSize);
+            Assert.Equal(10 * 1024, Currency.PhotoSize);
             Assert.Equal(16, Currency.CertificateLength[7]);
             Assert.Equal(17, Currency.CertificateLength[4]);
         }

@@ -92,6 +92,7 @@ namespace Degree
 
         private void btnCha_Click(object sender, EventArgs e)
         {
+            PageNum = 0;   //新的查询从第一页开始
             QueryDegree();
             this.cboIndex.Items.Clear();
             for (int i = 1; i <= manager.PageCount; i++)
