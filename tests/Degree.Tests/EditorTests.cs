@@ -59,6 +59,21 @@ namespace Degree.Tests
                 });
         }
 
+        /// <summary>点击“籍贯”单元格，在籍贯窗体中选第 province 个省的第一个下级</summary>
+        private void ChoosePlace(Form form, int kind, int province)
+        {
+            object click = new _DCell2000Events_MouseLClickEvent(cuy.SetX("Place", kind), cuy.Y, 0);
+            Ui.Run(delegate { Ui.Call(form, "axCell1_MouseLClick", null, click); },
+                delegate (Form picker)
+                {
+                    if (!(picker is FrmPlace)) return false;
+                    TreeView tree = Ui.Field<TreeView>(picker, "tree");
+                    tree.SelectedNode = tree.Nodes[province].Nodes[0];
+                    ((Button)picker.AcceptButton).PerformClick();
+                    return true;
+                });
+        }
+
         /// <summary>对含这些文字之一的消息框回答“否”，其余照常</summary>
         private static Func<Form, bool> SayNo(params string[] texts)
         {
@@ -75,23 +90,53 @@ namespace Degree.Tests
             return Records.Find(new DegreeInfoManager(), kind, name);
         }
 
-        /// <summary>主窗口“新增”打开的记录窗体中填好必填项，学科等级联选择，保存</summary>
-        internal DataRow Add(FrmMain main, int kind, string name, Func<Form, bool> answer = null)
+        /// <summary>主窗口“新增”打开的记录窗体中填好必填项，学科等级联选择，选照片（和第 province 个省的籍贯），保存</summary>
+        internal DataRow Add(FrmMain main, int kind, string name, Func<Form, bool> answer = null, int province = -1)
         {
             Form form = (Form)Ui.Call(main, "NewRecordForm", kind);
             form.Show();
+            Fill(form, kind, name, Id(kind));
+            if (province >= 0) ChoosePlace(form, kind, province);
+            ChoosePhoto(form, kind);
+            Ui.Run(delegate { Ui.Call(form, "toolStripButton1_Click", null, null); form.Close(); }, answer);
+            return Find(kind, name);
+        }
+
+        private void Fill(Form form, int kind, string name, string identity)
+        {
             AxCell cell = Ui.Field<AxCell>(form, "axCell1");
             Type(cell, kind, "Name", name);
-            Type(cell, kind, "IdentityID", Id(kind));
+            Type(cell, kind, "IdentityID", identity);
             Type(cell, kind, "Birthday", "1990-03-07");
             Type(cell, kind, "GetDegreeDate", DateTime.Parse(Currency.StartDate).AddMonths(9).ToString("yyyy-MM-dd"));
             Type(cell, kind, "CertificateID", Certificate(kind));
             Pick(cell, kind, "Sex");
             foreach (string key in new[] { "SubjectSort", "FirstSubject", "SecondSubject", "GetDegreeSort", "Domain" })
                 if (cell.GetCellString(cuy.SetX(key, kind), cuy.Y, 0) == "") Pick(cell, kind, key);
-            ChoosePhoto(form, kind);
-            Ui.Run(delegate { Ui.Call(form, "toolStripButton1_Click", null, null); form.Close(); }, answer);
-            return Find(kind, name);
+        }
+
+        /// <summary>主窗口“修改”打开查询窗体，双击该记录打开记录窗体，在其中 change</summary>
+        private void Edit(FrmMain main, int kind, DataRow row, Action<Form, AxCell> change)
+        {
+            FrmSelect select = new FrmSelect(kind, 1, main);
+            select.Show();
+            DataGridView grid = Ui.Field<DataGridView>(select, "dataGridView1");
+            int index = 0;
+            while (!row["ID"].Equals(grid.Rows[index].Cells["ID"].Value)) index++;
+            Ui.Run(delegate { Ui.Call(select, "dataGridView1_CellMouseDoubleClick", null, new DataGridViewCellMouseEventArgs(2, index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))); },
+                delegate (Form form)
+                {
+                    if (Ui.IsMessageBox(form)) return false;
+                    change(form, Ui.Field<AxCell>(form, "axCell1"));
+                    form.Close();
+                    return true;
+                });
+            select.Close();
+        }
+
+        private void SaveEdit(Form form, int kind)
+        {
+            Ui.Run(delegate { Ui.Call(form, "toolStripButton" + UpdateButton[kind] + "_Click", null, null); });
         }
 
         [Theory]
@@ -108,32 +153,66 @@ namespace Degree.Tests
             Assert.True(((byte[])row["Photo"]).Length > 100);   // 所选照片，不是模型的默认值
 
             // 修改：主窗口的“修改”打开查询窗体，双击记录打开记录窗体，改姓名后保存
-            FrmSelect select = new FrmSelect(kind, 1, main);
-            select.Show();
-            DataGridView grid = Ui.Field<DataGridView>(select, "dataGridView1");
-            int index = 0;
-            while (!row["ID"].Equals(grid.Rows[index].Cells["ID"].Value)) index++;
-            Ui.Run(delegate { Ui.Call(select, "dataGridView1_CellMouseDoubleClick", null, new DataGridViewCellMouseEventArgs(2, index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))); },
-                delegate (Form form)
+            Edit(main, kind, row, delegate (Form form, AxCell cell)
                 {
-                    if (Ui.IsMessageBox(form)) return false;
-                    AxCell cell = Ui.Field<AxCell>(form, "axCell1");
                     Assert.Equal("录入" + kind, cell.GetCellString(cuy.SetX("Name", kind), cuy.Y, 0));
                     Assert.Equal("", cell.GetCellString(cuy.SetX(kind == 7 ? "GraduateDate" : "ThesisanswerDate", kind), cuy.Y, 0));   // 未填的日期显示为空
                     Type(cell, kind, "Name", "修改" + kind);
                     ChoosePhoto(form, kind);   // 修改状态下另选照片（FrmAddDoctor 原先在此读 d.Photo.Length 而出错）
                     Ui.Run(delegate { Ui.Call(form, "toolStripButton" + (UpdateButton[kind] + 1) + "_Click", null, null); });
                     Assert.Contains("PrintPreviewDialog:", Ui.Seen[Ui.Seen.Count - 1]);
-                    Ui.Run(delegate { Ui.Call(form, "toolStripButton" + UpdateButton[kind] + "_Click", null, null); });
-                    form.Close();
-                    return true;
+                    SaveEdit(form, kind);
                 });
-            select.Close();
             Assert.True(Ui.Seen.Exists(s => s.Contains("信息修改成功!")), string.Join("\n", Ui.Seen));
             DataRow changed = Find(kind, "修改" + kind);
             Assert.NotNull(changed);
             Assert.Equal(row["ID"], changed["ID"]);
             new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(changed["ID"]));
+        }
+
+        [Theory]
+        [InlineData(0)] [InlineData(1)] [InlineData(2)] [InlineData(3)]
+        [InlineData(4)] [InlineData(5)] [InlineData(6)] [InlineData(7)]
+        public void RecordAddedAfterContinuingHasNeitherThePreviousPhotoNorItsPlace(int kind)
+        {
+            Form form = (Form)Ui.Call(new FrmMain(), "NewRecordForm", kind);
+            form.Show();
+            Fill(form, kind, "续录甲", Id(kind));
+            ChoosePlace(form, kind, 0);
+            ChoosePhoto(form, kind);
+            Ui.Run(delegate { Ui.Call(form, "toolStripButton1_Click", null, null); });   // 还要继续添加吗? 是
+            Fill(form, kind, "续录乙", Id(kind).Substring(0, 16) + "50");
+            Ui.Run(delegate { Ui.Call(form, "toolStripButton1_Click", null, null); form.Close(); }, SayNo("还要继续添加吗"));
+            DataRow first = Find(kind, "续录甲"), second = Find(kind, "续录乙");
+            Assert.NotEqual("", first["PlaceCode"].ToString());
+            Assert.Equal("0x01", System.Text.Encoding.Default.GetString((byte[])second["Photo"]));
+            Assert.Equal("", second["by10"].ToString());
+            Assert.Equal("", second["PlaceCode"].ToString());
+            new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(first["ID"]));
+            new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(second["ID"]));
+        }
+
+        [Theory]
+        [InlineData(0)] [InlineData(1)] [InlineData(2)] [InlineData(3)]
+        [InlineData(4)] [InlineData(5)] [InlineData(6)] [InlineData(7)]
+        public void EditKeepsTheStoredPlaceCodeUnlessAPlaceIsPickedForTheRecord(int kind)
+        {
+            FrmMain main = new FrmMain();
+            DataRow row = Add(main, kind, "籍贯甲", null, 0);
+            Assert.NotEqual("", row["PlaceCode"].ToString());
+            Form other = (Form)Ui.Call(main, "NewRecordForm", kind);   // 另一条记录选了另一省的籍贯，未保存
+            other.Show();
+            ChoosePlace(other, kind, 1);
+            Ui.Run(delegate { other.Close(); }, SayNo("是否要保存信息"));
+            Edit(main, kind, row, delegate (Form form, AxCell cell)
+            {
+                Type(cell, kind, "StudyID", "X2026001");
+                SaveEdit(form, kind);
+            });
+            DataRow changed = Find(kind, "籍贯甲");
+            Assert.Equal("X2026001", changed["StudyID"]);
+            Assert.Equal(row["PlaceCode"], changed["PlaceCode"]);
+            new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(row["ID"]));
         }
 
         [Fact]

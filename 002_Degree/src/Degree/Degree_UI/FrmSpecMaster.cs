@@ -228,6 +228,7 @@ namespace Degree
         }
         private void FrmSpecMaster_Load(object sender, EventArgs e)
         {
+            FrmPlace.City = FrmPlace.Sheng = "";   //籍贯只取本窗体中为本条记录所选的
             this.axCell1.OpenFile(Application.StartupPath + "/Cell\\" + Currency.CellName[DegreeIndex]+".cll",""); 
             cuy.TableInit(axCell1, this.DegreeIndex);   
             if (this.flag == 1 || this.flag == 2||this.flag ==3)
@@ -534,6 +535,9 @@ namespace Degree
                     if (MessageBox.Show("信息已经成功添加!" + "还要继续添加吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1, DegreeIndex);
+                        d.Photo = System.Text.UTF8Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
+                        d.by10 = "";
+                        FrmPlace.City = FrmPlace.Sheng = "";
                     }
                     else
                     {
@@ -580,7 +584,7 @@ namespace Degree
                 }
                 else
                 {
-                    this.specmaster.PlaceCode = this.cmr.GetCode(CodeSort.Canton,FrmPlace.Sheng);
+                    this.specmaster.PlaceCode = FrmPlace.Sheng == "" ? this.manager.QueryDegreeInfo(DegreeIndex, m_ID)["PlaceCode"].ToString() : this.cmr.GetCode(CodeSort.Canton,FrmPlace.Sheng);  //本窗体中未选籍贯时保留原编码
                 }
                 if (axCell1.GetCellString2(cuy.SetX("Birthday", DegreeIndex), cuy.Y, 0).Trim() != "")
                 {
@@ -733,6 +737,7 @@ namespace Degree
             {
                 DataRow row = this.manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(this.table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, this.DegreeIndex, row);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
 
@@ -784,6 +789,7 @@ namespace Degree
             {
                 DataRow row = this.manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(this.table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, this.DegreeIndex, row);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
         //关闭

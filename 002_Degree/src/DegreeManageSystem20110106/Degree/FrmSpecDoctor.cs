@@ -74,6 +74,7 @@ namespace Degree
         #region
         private void FrmSpecDoctor_Load(object sender, EventArgs e)
         {
+            FrmPlace.City = FrmPlace.Sheng = "";   //籍贯只取本窗体中为本条记录所选的
             this.axCell1.OpenFile(Application.StartupPath + "/Cell\\" + Currency.CellName[DegreeIndex] + ".cll", "");
             this.cuy.TableInit(axCell1, DegreeIndex);
             axCell1.SetCellInput(cuy.SetX("Domain", DegreeIndex), cuy.Y, 0, 5);
@@ -454,6 +455,9 @@ namespace Degree
                     if (System.Windows.Forms.MessageBox.Show("信息已经成功添加!还要继续添加吗?","信息提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1 , DegreeIndex);
+                        d.Photo = System.Text.Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
+                        d.by10 = "";
+                        FrmPlace.City = FrmPlace.Sheng = "";
                     }
                     else
                     {
@@ -518,7 +522,7 @@ namespace Degree
                 }
                 else
                 {
-                    sd.PlaceCode = cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);
+                    sd.PlaceCode = FrmPlace.Sheng == "" ? manager.QueryDegreeInfo(DegreeIndex, sid)["PlaceCode"].ToString() : cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);  //本窗体中未选籍贯时保留原编码
                 }
                 if (axCell1.GetCellString2(cuy.SetX("Domain", DegreeIndex), cuy.Y, 0).Trim() != "")
                 {
@@ -732,6 +736,7 @@ namespace Degree
             {
                 DataRow row = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, row);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
 
@@ -747,6 +752,7 @@ namespace Degree
             {
                 DataRow row = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, row);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
 

@@ -93,6 +93,7 @@ namespace Degree
         /// </summary>
         private void FrmMaster_Load(object sender, EventArgs e)
         {
+            FrmPlace.City = FrmPlace.Sheng = "";   //籍贯只取本窗体中为本条记录所选的
             axCell1.OpenFile(Application.StartupPath + "/Cell\\" + Degree_Logic.Currency.CellName[DegreeIndex] + ".cll", "");
             //初始化表格
             cuy.TableInit(axCell1, DegreeIndex);
@@ -495,6 +496,9 @@ namespace Degree
                     if (MessageBox.Show("信息已经成功添加!还要继续添加吗?", "信息提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1, DegreeIndex);
+                        d.Photo = Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
+                        d.by10 = "";
+                        FrmPlace.City = FrmPlace.Sheng = "";
                     }
                     else
                     {
@@ -543,7 +547,7 @@ namespace Degree
                 }
                 else
                 {
-                    mo.PlaceCode = cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);
+                    mo.PlaceCode = FrmPlace.Sheng == "" ? manager.QueryDegreeInfo(DegreeIndex, id)["PlaceCode"].ToString() : cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);  //本窗体中未选籍贯时保留原编码
                 }
                 if (!pic)
                 {
@@ -680,6 +684,7 @@ namespace Degree
             {
                 DataRow mr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1,DegreeIndex, mr);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
         #endregion
@@ -691,6 +696,7 @@ namespace Degree
             {
                 DataRow mr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex,mr);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
             else
             {

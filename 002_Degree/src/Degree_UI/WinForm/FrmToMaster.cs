@@ -109,6 +109,7 @@ namespace Degree
 
 		private void FrmToMaster_Load(object sender, System.EventArgs e)
 		{
+			FrmPlace.City = FrmPlace.Sheng = "";   //籍贯只取本窗体中为本条记录所选的
 			axCell1.OpenFile(Application.StartupPath + "\\Cell\\" + Currency.CellName[DegreeIndex] + ".cll","");
 			cuy.TableInit(axCell1,DegreeIndex);
             SetYear();
@@ -455,7 +456,7 @@ namespace Degree
 				if(flag)
 				{
 					Currency.SetCheckVal(DegreeIndex,0);
-					if(MessageBox.Show("信息已经成功添加!还要继续添加吗?","提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)cuy.ClearCellText(axCell1,DegreeIndex);else {ISChange=false;Close();}
+					if(MessageBox.Show("信息已经成功添加!还要继续添加吗?","提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes){cuy.ClearCellText(axCell1,DegreeIndex);d.Photo=System.Text.Encoding.Default.GetBytes("0x01");d.By10="";FrmPlace.City=FrmPlace.Sheng="";}else {ISChange=false;Close();}
 					ISChange=false;
 				}
 				else
@@ -494,7 +495,7 @@ namespace Degree
 				}
 				else
 				{
-					cm.PlaceCode		= cmr.GetCode(CodeSort.Canton,FrmPlace.Sheng);
+					cm.PlaceCode		= FrmPlace.Sheng==""?manager.QueryDegreeInfo(DegreeIndex, id)["PlaceCode"].ToString():cmr.GetCode(CodeSort.Canton,FrmPlace.Sheng);  //本窗体中未选籍贯时保留原编码
 				}
 				if(axCell1.GetCellString2(cuy.SetX("Birthday",DegreeIndex),cuy.Y,0).Trim()!="")
 				{
@@ -646,6 +647,7 @@ namespace Degree
 				
 				DataRow dr=manager.QueryDegreeInfo(DegreeIndex,Convert.ToInt32(table.Rows[cid][0].ToString()));
 				cuy.SetCellValues(axCell1,DegreeIndex,dr);
+				FrmPlace.City = FrmPlace.Sheng = "";
 			}
 		}
 
@@ -657,6 +659,7 @@ namespace Degree
 			{
 				DataRow dr=manager.QueryDegreeInfo(DegreeIndex,Convert.ToInt32(table.Rows[cid][0].ToString()));
 				cuy.SetCellValues(axCell1,DegreeIndex,dr);
+				FrmPlace.City = FrmPlace.Sheng = "";
 			}
 		}
 

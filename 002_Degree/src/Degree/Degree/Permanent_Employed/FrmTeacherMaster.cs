@@ -64,6 +64,7 @@ namespace Degree
 
         private void FrmTeacherMaster_Load(object sender, EventArgs e)
         {
+            FrmPlace.City = FrmPlace.Sheng = "";   //籍贯只取本窗体中为本条记录所选的
             axCell1.OpenFile(Application.StartupPath + "/Cell\\" + Currency.CellName[DegreeIndex] + ".cll", "");
 
             cuy.TableInit(axCell1, DegreeIndex);
@@ -442,6 +443,9 @@ namespace Degree
                     if (result == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1, DegreeIndex);
+                        d.Photo = System.Text.Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
+                        d.by10 = "";
+                        FrmPlace.City = FrmPlace.Sheng = "";
                     }
                     else
                     {
@@ -496,7 +500,7 @@ namespace Degree
                 }
                 else
                 {
-                    teacher.PlaceCode = cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);
+                    teacher.PlaceCode = FrmPlace.Sheng == "" ? manager.QueryDegreeInfo(DegreeIndex, ID)["PlaceCode"].ToString() : cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);  //本窗体中未选籍贯时保留原编码
                 }
                 teacher.ConferUnit = axCell1.GetCellString2(cuy.SetX("ConferUnit", DegreeIndex), cuy.Y, 0).Trim();
                 teacher.CultivateUnit = axCell1.GetCellString2(cuy.SetX("CultivateUnit", DegreeIndex), cuy.Y, 0).Trim();
@@ -635,6 +639,7 @@ namespace Degree
             {
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }       
         }
 
@@ -650,6 +655,7 @@ namespace Degree
             {
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr); 
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
 

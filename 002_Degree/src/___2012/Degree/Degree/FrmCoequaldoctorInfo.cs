@@ -66,6 +66,7 @@ namespace Degree
         //初始化加载
         private void FrmToDoctor_Load(object sender, EventArgs e)
         {
+            FrmPlace.City = FrmPlace.Sheng = "";   //籍贯只取本窗体中为本条记录所选的
             this.axCell1.OpenFile(Application.StartupPath + "/Cell\\" + Currency.CellName[DegreeIndex] + ".cll", "");
             cuy.TableInit(axCell1, DegreeIndex);         
             if (flag == 1 || flag == 2 || flag == 3)
@@ -353,7 +354,7 @@ namespace Degree
                 }
                 else
                 {
-                    dy.PlaceCode = cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);
+                    dy.PlaceCode = FrmPlace.Sheng == "" ? manager.QueryDegreeInfo(DegreeIndex, ID)["PlaceCode"].ToString() : cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);  //本窗体中未选籍贯时保留原编码
                 }
                 if (axCell1.GetCellString2(cuy.SetX("Birthday", DegreeIndex), cuy.Y, 0).Trim() != "")
                 {
@@ -605,6 +606,7 @@ namespace Degree
             {
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
         #endregion 上一个
@@ -623,6 +625,7 @@ namespace Degree
             {
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
         #endregion 下一个
@@ -838,6 +841,9 @@ namespace Degree
                     if (MessageBox.Show("信息已经成功添加!还要继续添加吗?", "信息提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1, DegreeIndex);
+                        d.Photo = Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
+                        d.By10 = "";
+                        FrmPlace.City = FrmPlace.Sheng = "";
                     }
                     else
                     {

@@ -84,6 +84,7 @@ namespace Degree
         /// </summary>
         private void FrmScholar_Load(object sender, System.EventArgs e)
         {
+            FrmPlace.City = FrmPlace.Sheng = "";   //籍贯只取本窗体中为本条记录所选的
             //打开指定路径的Cell,开始设置表格
             //--表格文件初始化
             axCell1.OpenFile(Application.StartupPath + "/Cell\\" + Currency.CellName[DegreeIndex] + ".cll", "");
@@ -468,6 +469,9 @@ namespace Degree
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1, DegreeIndex);
+                        scholar.Photo = Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
+                        scholar.by10 = "";
+                        FrmPlace.City = FrmPlace.Sheng = "";
                     }
                     else
                     {
@@ -513,7 +517,7 @@ namespace Degree
                 }
                 else
                 {
-                    sch.PlaceCode = cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);
+                    sch.PlaceCode = FrmPlace.Sheng == "" ? manager.QueryDegreeInfo(DegreeIndex, id)["PlaceCode"].ToString() : cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);  //本窗体中未选籍贯时保留原编码
                 }
                 sch.Country = axCell1.GetCellString2(cuy.SetX("Country", DegreeIndex), cuy.Y, 0).Trim();//国籍
                 sch.Polity = axCell1.GetCellString2(cuy.SetX("Polity", DegreeIndex), cuy.Y, 0).Trim();//政治面貌
@@ -661,6 +665,7 @@ namespace Degree
             {
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
 
@@ -679,6 +684,7 @@ namespace Degree
             {
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
         #endregion

@@ -76,6 +76,7 @@ namespace Degree
         }
         private void FrmAddDoctor_Load(object sender, EventArgs e)
         {
+            FrmPlace.City = FrmPlace.Sheng = "";   //籍贯只取本窗体中为本条记录所选的
             this.Owner = _Owner;
             this.axCell1.OpenFile(Application.StartupPath + "/Cell\\" + Currency.CellName[DegreeIndex] + ".cll", "");
             cuy.TableInit(axCell1, DegreeIndex);
@@ -566,6 +567,9 @@ namespace Degree
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1,DegreeIndex);
+                        d.Photo = Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
+                        d.by10 = "";
+                        FrmPlace.City = FrmPlace.Sheng = "";
                     }
                     else
                     {
@@ -620,7 +624,7 @@ namespace Degree
                 }
                 else
                 {
-                    doctor.PlaceCode = cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);  //存储籍贯编码
+                    doctor.PlaceCode = FrmPlace.Sheng == "" ? manager.QueryDegreeInfo(DegreeIndex, id)["PlaceCode"].ToString() : cmr.GetCode(CodeSort.Canton, FrmPlace.Sheng);  //存储籍贯编码
                 }
                 if (!pic)
                 {
@@ -848,6 +852,7 @@ namespace Degree
             {
                 DataRow dr = manager.QueryDegreeInfo( DegreeIndex,Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
 
@@ -863,6 +868,7 @@ namespace Degree
             {
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
+                FrmPlace.City = FrmPlace.Sheng = "";
             }
         }
 
