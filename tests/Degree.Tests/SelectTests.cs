@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Degree_Logic;
@@ -63,6 +64,30 @@ namespace Degree.Tests
                 foreach (string name in new[] { "翻页甲", "翻页乙" })
                     manager.DeleteInfo("masterinfo", Convert.ToInt32(editor.Find(1, name)["ID"]));
             }
+        }
+
+        [Fact]
+        public void BatchPrintAfterItsPreviewLandsOnThePrinterWithItsText()
+        {
+            Assert.True(Records.Save(manager, 7, Records.New(7, "打印甲", "110101199003071234"), false));
+            HashSet<string> printed = Pdf.Printed();
+            FrmSelect select = new FrmSelect(7, 3, new FrmMain());
+            select.Show();
+            FrmBathPrint print = new FrmBathPrint(select, 7, (DataTable)Ui.Field<DataGridView>(select, "dataGridView1").DataSource, "");
+            print.Show();
+            Ui.Run(delegate { Ui.Call(print, "Output", true); });   // 先预览
+            Ui.Run(delegate { Ui.Call(print, "Output", false); }, delegate (Form dialog)
+            {
+                foreach (Control c in dialog.Controls)
+                    if (c is Button && c.Text == "OK") ((Button)c).PerformClick();   // 打印对话框：确定
+                return true;
+            });
+            print.Close();
+            select.Close();
+            manager.DeleteInfo("xuesinfo", Convert.ToInt32(editor.Find(7, "打印甲")["ID"]));
+            string output = Pdf.Read(printed, "pdftotext", "{0} -", "学士学位授予信息");
+            Assert.Contains("学士学位授予信息", output);
+            Assert.Contains("打印甲", output);
         }
 
         private void Batch(FrmBatchUpdate form, string column, string value, string whereColumn, string whereValue)

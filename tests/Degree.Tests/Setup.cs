@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
 using System.Reflection;
 using Degree_Logic;
 using Xunit;
@@ -59,6 +63,42 @@ namespace Degree.Tests
             string[] up = { "Up_Doctor", "Up_Master", "Up_TogerDoctor", "Up_TogerMaster", "Up_SpecDoctor", "Up_SpecMaster", "Up_TeacherMaster", "Up_Scholar" };
             MethodInfo method = typeof(DegreeInfoManager).GetMethod(update ? up[kind] : add[kind]);
             return (bool)method.Invoke(manager, update ? new object[] { model } : new object[] { model, 0 });
+        }
+    }
+
+    /// <summary>PDF 打印机（cups-pdf）打印出的文件：存于作业所属用户主目录下的 PDF 目录</summary>
+    public static class Pdf
+    {
+        private static string Folder()
+        {
+            foreach (string line in File.ReadAllLines("/etc/passwd"))
+                if (line.StartsWith(Environment.UserName + ":")) return Path.Combine(line.Split(':')[5], "PDF");
+            return null;
+        }
+
+        /// <summary>已有的 PDF 文件</summary>
+        public static HashSet<string> Printed()
+        {
+            Directory.CreateDirectory(Folder());
+            return new HashSet<string>(Directory.GetFiles(Folder()));
+        }
+
+        /// <summary>等 30 秒内新出现的 PDF 写完（tool 以 arguments 读它，{0} 为文件，输出含 expected），删去它，返回该输出</summary>
+        public static string Read(HashSet<string> printed, string tool, string arguments, string expected)
+        {
+            string output = "";
+            for (DateTime end = DateTime.Now.AddSeconds(30); !output.Contains(expected) && DateTime.Now < end; Thread.Sleep(500))
+                foreach (string pdf in Directory.GetFiles(Folder(), "*.pdf"))
+                {
+                    if (printed.Contains(pdf)) continue;
+                    ProcessStartInfo info = new ProcessStartInfo(tool, string.Format(arguments, "\"" + pdf + "\""));
+                    info.UseShellExecute = false;
+                    info.RedirectStandardOutput = true;
+                    using (Process process = Process.Start(info))
+                        output = process.StandardOutput.ReadToEnd();
+                    if (output.Contains(expected)) { File.Delete(pdf); break; }
+                }
+            return output;
         }
     }
 }

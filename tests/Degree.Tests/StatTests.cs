@@ -47,6 +47,20 @@ namespace Degree.Tests
                 Assert.Equal("学历博士", line.Name);
                 Assert.Equal("2", line.Data.Rows[0]["CountNum"].ToString());
                 Assert.Equal("1", line.Data.Rows[1]["CountNum"].ToString());
+
+                // 打印：打印设置中确认，再点预览窗口的打印机按钮，图表以图片送到打印机
+                System.Collections.Generic.HashSet<string> printed = Pdf.Printed();
+                Ui.Run(delegate { Ui.Call(frm, "btnPrintChart_Click", null, null); }, delegate (Form dialog)
+                {
+                    if (dialog is FrmPrintSet) ((Button)dialog.AcceptButton).PerformClick();
+                    foreach (Control c in dialog.Controls)
+                        if (c is ToolBar)
+                            foreach (ToolBarButton button in ((ToolBar)c).Buttons)
+                                if (Equals(button.Tag, 0)) Ui.Call(c, "OnButtonClick", new ToolBarButtonClickEventArgs(button));
+                    dialog.Close();
+                    return true;
+                });
+                Assert.Contains("image", Pdf.Read(printed, "pdfimages", "-list {0}", "image"));
             }
             finally
             {

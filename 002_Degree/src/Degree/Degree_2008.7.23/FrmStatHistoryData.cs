@@ -212,6 +212,21 @@ namespace Degree
                 PageSetupDialog dialog2 = new PageSetupDialog();
                 document.PrintPage += new PrintPageEventHandler(this.printDocument1_PrintPage);
                 dialog.Document = document;
+                // Mono 的预览窗口中“打印”按钮（Tag 为 0）未实现：点它时把图表送往默认打印机
+                foreach (Control control in dialog.Controls)
+                {
+                    if (control is ToolBar)
+                    {
+                        ((ToolBar) control).ButtonClick += delegate (object s, ToolBarButtonClickEventArgs a)
+                        {
+                            if (object.Equals(a.Button.Tag, 0))
+                            {
+                                document.PrintController = new StandardPrintController();
+                                document.Print();
+                            }
+                        };
+                    }
+                }
                 dialog.ShowDialog();
             }
         }

@@ -168,6 +168,8 @@ namespace Degree
 					PrintDialog dialog = new PrintDialog();
 					dialog.Document = this.document;
 					dialog.UseEXDialog = true;
+					//预览后（Mono）文档仍用预览的打印控制器，打印时换回标准的，作业才送到打印机
+					this.document.PrintController = new StandardPrintController();
 					if (dialog.ShowDialog(this) == DialogResult.OK)
 						this.document.Print();
 				}
@@ -189,39 +191,44 @@ namespace Degree
 				return;
 			}
 			Graphics g = e.Graphics;
-			Rectangle area = e.MarginBounds;
+			//送往打印机时以磅为单位（Mono 打印时文字按磅定位；预览按 1/100 英寸），u 为 1/100 英寸合多少页面单位
+			float u = 1F;
+			if (!this.document.PrintController.IsPreview)
+			{
+				g.PageUnit = GraphicsUnit.Point;
+				u = 0.72F;
+			}
+			RectangleF area = new RectangleF(e.MarginBounds.X * u, e.MarginBounds.Y * u, e.MarginBounds.Width * u, e.MarginBounds.Height * u);
 			DataRow row = this.printRows[this.printIndex];
 			FontFamily family = GetPrintFamily(this.Font.FontFamily);
 			using (Font titleFont = new Font(family, 14F, FontStyle.Bold))
 			using (Font font = new Font(family, 9F))
 			using (Pen pen = new Pen(Color.Black, 0.5F))
 			using (StringFormat center = new StringFormat())
-			using (StringFormat cell = new StringFormat(StringFormatFlags.NoWrap))
 			{
 				center.Alignment = StringAlignment.Center;
 				center.LineAlignment = StringAlignment.Center;
-				cell.LineAlignment = StringAlignment.Center;
-				cell.Trimming = StringTrimming.EllipsisCharacter;
 
 				float y = area.Top;
 				g.DrawString((this.printIndex + 1) + "/" + this.printRows.Count, font, Brushes.Gray, area.Left, y);
-				float titleHeight = titleFont.GetHeight(g) + 8;
+				float titleHeight = titleFont.GetHeight(g) + 8 * u;
 				string title = this.degreeName + "学位授予信息" + (this.fieldIndex > 0 ? "（续）" : "");
-				g.DrawString(title, titleFont, Brushes.Black, new RectangleF(area.Left, y, area.Width, titleHeight), center);
-				y += titleHeight + 6;
+				//文字都按点画：Mono 送往打印机时不画按矩形排版的文字
+				g.DrawString(title, titleFont, Brushes.Black, new PointF(area.Left + area.Width / 2, y + titleHeight / 2), center);
+				y += titleHeight + 6 * u;
 
 				//相片打印在首页右上方
 				using (Image photo = this.fieldIndex == 0 ? GetPhoto(row) : null)
 				{
 					if (photo != null)
 					{
-						float width = Math.Min(100F, 120F * photo.Width / Math.Max(1, photo.Height));
-						g.DrawImage(photo, area.Right - width, y, width, 120F);
-						y += 128F;
+						float width = Math.Min(100F, 120F * photo.Width / Math.Max(1, photo.Height)) * u;
+						g.DrawImage(photo, area.Right - width, y, width, 120F * u);
+						y += 128F * u;
 					}
 				}
 
-				float lineHeight = font.GetHeight(g) + 8;
+				float lineHeight = font.GetHeight(g) + 8 * u;
 				float colWidth = area.Width / 2F;
 				float captionWidth = colWidth * 0.42F;
 				int start = this.fieldIndex;
@@ -235,8 +242,12 @@ namespace Degree
 						g.FillRectangle(Brushes.WhiteSmoke, captionRect);
 						g.DrawRectangle(pen, captionRect.X, captionRect.Y, captionRect.Width, captionRect.Height);
 						g.DrawRectangle(pen, valueRect.X, valueRect.Y, valueRect.Width, valueRect.Height);
-						g.DrawString(field[1], font, Brushes.Black, RectangleF.Inflate(captionRect, -3F, 0F), cell);
-						g.DrawString(this.FormatValue(row, field[0]), font, Brushes.Black, RectangleF.Inflate(valueRect, -3F, 0F), cell);
+						//按点画在单元格中，超出部分裁去
+						g.SetClip(captionRect);
+						g.DrawString(field[1], font, Brushes.Black, captionRect.X + 3 * u, y + 4 * u);
+						g.SetClip(valueRect);
+						g.DrawString(this.FormatValue(row, field[0]), font, Brushes.Black, valueRect.X + 3 * u, y + 4 * u);
+						g.ResetClip();
 					}
 				}
 				//纸张太小一行也放不下时不再续页
