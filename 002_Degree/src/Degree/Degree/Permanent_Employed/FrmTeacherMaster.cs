@@ -443,6 +443,7 @@ namespace Degree
                     if (result == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1, DegreeIndex);
+                        d = new TeachermasterInfo();
                         d.Photo = System.Text.Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
                         d.by10 = "";
                         FrmPlace.City = FrmPlace.Sheng = "";
@@ -582,6 +583,7 @@ namespace Degree
                 {
                     Currency.SetCheckVal(DegreeIndex, 0);
                     ErrMsg.UpdateMsg((int)IsOK.True);
+                    ISChange = false;
                 }
                 else
                 {
@@ -593,7 +595,6 @@ namespace Degree
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
             Updata_TeacherMaster();
-            ISChange = false;
         }
         private void toolStripButton4_Click(object sender, EventArgs e)
         {
@@ -637,6 +638,8 @@ namespace Degree
             }
             else
             {
+                pic = false;
+                teacher = new TeachermasterInfo();
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
                 FrmPlace.City = FrmPlace.Sheng = "";
@@ -653,6 +656,8 @@ namespace Degree
             }
             else
             {
+                pic = false;
+                teacher = new TeachermasterInfo();
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr); 
                 FrmPlace.City = FrmPlace.Sheng = "";
@@ -685,7 +690,14 @@ namespace Degree
                             }
                         }
                         else if (re == (int)MessageInfoType.Error)
-                            e.Cancel = false;
+                        {
+                            DialogResult reResult = MessageBox.Show("该条信息已经存在于'" + vds.errMsg + "'中,\r\n是否添加该条信息?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+                            if (reResult == DialogResult.Yes && manager.AddTeacherMaster(d, 0))
+                            {
+                                ErrMsg.AddMsg((int)IsOK.True);
+                                e.Cancel = false;
+                            }
+                        }
                         else
                         {
                             if (manager.AddTeacherMaster(d, 0))
@@ -703,8 +715,9 @@ namespace Degree
                 DialogResult changeResult = MessageBox.Show("是否要修改信息?", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (changeResult == DialogResult.Yes)
                 {
+                    ISChange = true;
                     Updata_TeacherMaster();
-                    e.Cancel = false;
+                    e.Cancel = ISChange;
                 }
             }
         }
