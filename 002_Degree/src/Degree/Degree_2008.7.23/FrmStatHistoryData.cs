@@ -15,6 +15,7 @@ namespace Degree
     public class FrmStatHistoryData : Form
     {
         private string _CodeName;
+        private string _ChartCodeName;
         private Form _Owner;
         private Button button1;
         private Button button2;
@@ -352,26 +353,26 @@ namespace Degree
                     {
                         codeType = this.dst.GetCodeType("2");
                     }
-                    this._CodeName = "SubjectSortCode";
+                    this._ChartCodeName = "SubjectSortCode";
                     break;
 
                 case "一级学科":
                     codeType = this.dst.GetCodeType("4");
-                    this._CodeName = "FirstSubjectCode";
+                    this._ChartCodeName = "FirstSubjectCode";
                     break;
 
                 case "二级学科":
                     codeType = this.dst.GetCodeType("6");
-                    this._CodeName = "SecondSubjectCode";
+                    this._ChartCodeName = "SecondSubjectCode";
                     break;
 
                 case "专业":
                     codeType = this.dst.GetZhuanYe();
-                    this._CodeName = "specialtyCode";
+                    this._ChartCodeName = "specialtyCode";
                     break;
             }
             this.DataBindToCheckedBoxList(codeType, "CodeName", "Code", this.ckBoxListStatType);
-            this.SetItemsChecked2(this._CodeName.Replace("Code", "").Trim(), this.cbbDegreeType.SelectedIndex);
+            this.SetItemsChecked2(this._ChartCodeName.Replace("Code", "").Trim(), this.cbbDegreeType.SelectedIndex);
         }
 
         private void cbbStatTypeTable_SelectedIndexChanged(object sender, EventArgs e)
@@ -1443,7 +1444,7 @@ namespace Degree
                     {
                         tableArray[i].Rows.Add(tableArray[i].NewRow());
                         tableArray[i].Rows[j]["TypeName"] = Convert.ToInt32(this.cbbStartYear.Text) + j;
-                        string orString = this.dst.GetOrString(this.ckBoxListStatType, this._CodeName);
+                        string orString = this.dst.GetOrString(this.ckBoxListStatType, this._ChartCodeName);
                         tableArray[i].Rows[j]["CountNum"] = this.dst.GetHistoryStatChart(this.cbbDegreeType.SelectedIndex, Convert.ToInt32(view.Row.ItemArray[1]), orString, Convert.ToInt32(this.cbbStartYear.Text) + j);
                     }
                     this.chart1.Series.Name = view.Row.ItemArray[0].ToString();
