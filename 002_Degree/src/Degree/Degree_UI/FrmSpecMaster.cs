@@ -535,6 +535,7 @@ namespace Degree
                     if (MessageBox.Show("信息已经成功添加!" + "还要继续添加吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1, DegreeIndex);
+                        d = new SpecialitymasterInfo();
                         d.Photo = System.Text.UTF8Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
                         d.by10 = "";
                         FrmPlace.City = FrmPlace.Sheng = "";
@@ -677,6 +678,7 @@ namespace Degree
                 {
                     Currency.SetCheckVal(DegreeIndex, 0);                    
                     ErrMsg.UpdateMsg(0);                   
+                    this.ISChange = false;
                 }
                 else
                 {
@@ -688,7 +690,6 @@ namespace Degree
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
             this.Updata_SecMaster();
-            this.ISChange = false;
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e) //打印
@@ -738,6 +739,8 @@ namespace Degree
                 DataRow row = this.manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(this.table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, this.DegreeIndex, row);
                 FrmPlace.City = FrmPlace.Sheng = "";
+                this.pic = false;
+                this.specmaster = new SpecialitymasterInfo();
             }
         }
 
@@ -790,6 +793,8 @@ namespace Degree
                 DataRow row = this.manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(this.table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, this.DegreeIndex, row);
                 FrmPlace.City = FrmPlace.Sheng = "";
+                this.pic = false;
+                this.specmaster = new SpecialitymasterInfo();
             }
         }
         //关闭
@@ -819,7 +824,14 @@ namespace Degree
                         }
                         else if (flag == 2)
                         {
-                            e.Cancel = false;
+                            if (MessageBox.Show("该条信息已经存在于'" + this.vds.errMsg + "'中,\r\n" + "是否添加该条信息?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                            {
+                                if (this.manager.AddSpecMaster(this.d, 0))
+                                {
+                                    ErrMsg.AddMsg(0);
+                                    e.Cancel = false;
+                                }
+                            }
                         }
                         else
                         {
@@ -837,8 +849,9 @@ namespace Degree
                 this.ISChange = false;
                 if (MessageBox.Show("是否要修改信息?", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    this.ISChange = true;
                     this.Updata_SecMaster();
-                    e.Cancel = false;
+                    e.Cancel = this.ISChange;
                 }
             }
         }
