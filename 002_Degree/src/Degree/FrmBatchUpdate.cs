@@ -111,6 +111,7 @@ namespace Degree
         //设置学号年份
         private void SetYear(ComboBox cbo)
         {
+            cbo.DataSource = null;
             cbo.Items.Clear();
             int year = DateTime.Today.Year;
             cbo.Items.Add("");
