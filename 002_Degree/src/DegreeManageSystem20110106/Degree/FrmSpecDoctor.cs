@@ -455,6 +455,7 @@ namespace Degree
                     if (System.Windows.Forms.MessageBox.Show("信息已经成功添加!还要继续添加吗?","信息提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1 , DegreeIndex);
+                        d = new SpecialitydoctorInfo();
                         d.Photo = System.Text.Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
                         d.by10 = "";
                         FrmPlace.City = FrmPlace.Sheng = "";
@@ -685,6 +686,7 @@ namespace Degree
                 {
                     Currency.SetCheckVal(DegreeIndex, 0);
                     ErrMsg.UpdateMsg(0);
+                    ISChange = false;
                 }
                 else
                 {
@@ -696,7 +698,6 @@ namespace Degree
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
             Updata_SecDoctor();
-            ISChange = false;
         }
 
         private void toolStripButton5_Click(object sender, EventArgs e)
@@ -734,6 +735,8 @@ namespace Degree
             }
             else
             {
+                this.pic = false;
+                sd = new SpecialitydoctorInfo();
                 DataRow row = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, row);
                 FrmPlace.City = FrmPlace.Sheng = "";
@@ -750,6 +753,8 @@ namespace Degree
             }
             else
             {
+                this.pic = false;
+                sd = new SpecialitydoctorInfo();
                 DataRow row = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, row);
                 FrmPlace.City = FrmPlace.Sheng = "";
@@ -817,7 +822,14 @@ namespace Degree
                         }
                         else if (id == 2)
                         {
-                            e.Cancel = false;
+                            if (MessageBox.Show("该条信息已经存在于'" + vds.errMsg + "'中,\r\n是否添加该条信息?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                            {
+                                if (manager.AddSpecDoctor(d, 0))
+                                {
+                                    ErrMsg.AddMsg(0);
+                                    e.Cancel = false;
+                                }
+                            }
                         }
                         else
                         {
@@ -835,8 +847,9 @@ namespace Degree
                 ISChange = false;
                 if (MessageBox.Show("是否要修改信息?", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    ISChange = true;
                     Updata_SecDoctor();
-                    e.Cancel = false;
+                    e.Cancel = ISChange;
                 }
             }
         }
