@@ -496,6 +496,7 @@ namespace Degree
                     if (MessageBox.Show("信息已经成功添加!还要继续添加吗?", "信息提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1, DegreeIndex);
+                        d = new Degree_Model.MasterInfo();
                         d.Photo = Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
                         d.by10 = "";
                         FrmPlace.City = FrmPlace.Sheng = "";
@@ -617,6 +618,7 @@ namespace Degree
                 {
                     Currency.SetCheckVal(DegreeIndex, 0);
                     ErrMsg.UpdateMsg(0);
+                    ISChange = false;
                 }
                 else
                     ErrMsg.UpdateMsg(1);
@@ -627,7 +629,6 @@ namespace Degree
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             Updata_Master();
-            ISChange = false;
         }
         #endregion
         #region 退出
@@ -685,6 +686,8 @@ namespace Degree
                 DataRow mr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1,DegreeIndex, mr);
                 FrmPlace.City = FrmPlace.Sheng = "";
+                pic = false;
+                mo = new Degree_Model.MasterInfo();
             }
         }
         #endregion
@@ -697,6 +700,8 @@ namespace Degree
                 DataRow mr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex,mr);
                 FrmPlace.City = FrmPlace.Sheng = "";
+                pic = false;
+                mo = new Degree_Model.MasterInfo();
             }
             else
             {
@@ -738,7 +743,14 @@ namespace Degree
                         }
                         else if (num == 2)
                         {
-                            e.Cancel = false;
+                            if (MessageBox.Show("该条信息已经存在于'" + vds.errMsg + "'中,\r\n是否添加该条信息?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                            {
+                                if (manager.AddMaster(d, 0))
+                                {
+                                    ErrMsg.AddMsg(0);
+                                    e.Cancel = false;
+                                }
+                            }
                         }
                         else
                         {
@@ -758,8 +770,9 @@ namespace Degree
                 ISChange = false;
                 if (MessageBox.Show("是否要修改信息?", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    ISChange = true;
                     Updata_Master();
-                    e.Cancel = false;
+                    e.Cancel = ISChange;
                 }
             }
             #endregion
