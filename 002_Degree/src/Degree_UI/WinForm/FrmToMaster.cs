@@ -408,6 +408,8 @@ namespace Degree
 			if(axCell1.GetCellString2(cuy.SetX("GetScholarDate",DegreeIndex),cuy.Y,0)!=""){d.GetScholarDate = Convert.ToDateTime(axCell1.GetCellString2(cuy.SetX("GetScholarDate",DegreeIndex),cuy.Y,0));}
 			d.Remark		= axCell1.GetCellString2(cuy.SetX("Remark",DegreeIndex),cuy.Y,0).Trim();					
 			d.CollExamName		= axCell1.GetCellString2(cuy.SetX("CollExamName",DegreeIndex),cuy.Y,0).Trim();					
+			d.CollGrade		= axCell1.GetCellString2(cuy.SetX("CollGrade",DegreeIndex),cuy.Y,0);
+			d.CollExamID		= axCell1.GetCellString2(cuy.SetX("CollExamID",DegreeIndex),cuy.Y,0).Trim();
 			if(axCell1.GetCellString2(cuy.SetX("CollExamDate",DegreeIndex),cuy.Y,0).Trim()!="")
 			{
 				d.CollExamDate		= Convert.ToDateTime(axCell1.GetCellString2(cuy.SetX("CollExamDate",DegreeIndex),cuy.Y,0)+"-01-01");					
@@ -456,7 +458,7 @@ namespace Degree
 				if(flag)
 				{
 					Currency.SetCheckVal(DegreeIndex,0);
-					if(MessageBox.Show("信息已经成功添加!还要继续添加吗?","提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes){cuy.ClearCellText(axCell1,DegreeIndex);d.Photo=System.Text.Encoding.Default.GetBytes("0x01");d.By10="";FrmPlace.City=FrmPlace.Sheng="";}else {ISChange=false;Close();}
+					if(MessageBox.Show("信息已经成功添加!还要继续添加吗?","提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes){cuy.ClearCellText(axCell1,DegreeIndex);d=new CoequalitymasterInfo();d.Photo=System.Text.Encoding.Default.GetBytes("0x01");d.By10="";FrmPlace.City=FrmPlace.Sheng="";}else {ISChange=false;Close();}
 					ISChange=false;
 				}
 				else
@@ -592,6 +594,7 @@ namespace Degree
 				if(flag)
 				{
 					Currency.SetCheckVal(DegreeIndex,0);
+					ISChange=false;
 					ErrMsg.UpdateMsg(0);
 				}
 				else{
@@ -603,7 +606,6 @@ namespace Degree
 		private void toolStripButton3_Click(object sender, System.EventArgs e)
 		{
 			Updata_ToMaster();
-			ISChange=false;
 		}
 
 		private void toolStripButton4_Click(object sender, System.EventArgs e)
@@ -648,6 +650,8 @@ namespace Degree
 				DataRow dr=manager.QueryDegreeInfo(DegreeIndex,Convert.ToInt32(table.Rows[cid][0].ToString()));
 				cuy.SetCellValues(axCell1,DegreeIndex,dr);
 				FrmPlace.City = FrmPlace.Sheng = "";
+				pic = false;
+				cm = new CoequalitymasterInfo();
 			}
 		}
 
@@ -660,6 +664,8 @@ namespace Degree
 				DataRow dr=manager.QueryDegreeInfo(DegreeIndex,Convert.ToInt32(table.Rows[cid][0].ToString()));
 				cuy.SetCellValues(axCell1,DegreeIndex,dr);
 				FrmPlace.City = FrmPlace.Sheng = "";
+				pic = false;
+				cm = new CoequalitymasterInfo();
 			}
 		}
 
@@ -688,7 +694,18 @@ namespace Degree
                         }
                         else if (n == 2)
                         {
-                            e.Cancel = false;
+                            if (MessageBox.Show("该条信息已经存在于'" + vds.errMsg + "'中,\r\n是否添加该条信息?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                            {
+                                if (manager.AddTogerMaster(d, 0))
+                                {
+                                    ErrMsg.AddMsg(0);
+                                    e.Cancel = false;
+                                }
+                            }
+                            else
+                            {
+                                e.Cancel = false;
+                            }
                         }
                         else
                         {
@@ -706,8 +723,9 @@ namespace Degree
                 ISChange = false;
                 if (MessageBox.Show("是否要修改信息?", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    ISChange = true;
                     Updata_ToMaster();
-                    e.Cancel = false;
+                    e.Cancel = ISChange;
                 }
             }
         }
