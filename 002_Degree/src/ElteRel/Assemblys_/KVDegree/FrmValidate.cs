@@ -573,7 +573,7 @@ namespace Degree
                             coll.UpdateXML(3, "0");
                             if (_autostart)
                             {
-                                _checkresult = true;
+                                _checkresult = false;
                                 this.SetForm(this, 0);
                             }
                             return;
@@ -761,6 +761,7 @@ namespace Degree
         /// </summary>
         private void dataGridViewErrMsg_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (this.dataGridViewErrMsg.CurrentRow == null) { return; }
             DataRowView drv = (DataRowView)this.dataGridViewErrMsg.CurrentRow.DataBoundItem;
             DataRow row = drv.Row;
             int RercordID = Convert.ToInt32(row["RercordID"].ToString());
