@@ -543,6 +543,7 @@ namespace Degree
                 {
                     Currency.SetCheckVal(DegreeIndex, 0);
                     ErrMsg.UpdateMsg(0);
+                    ISChange = false;
                 }
                 else
                 { ErrMsg.UpdateMsg(1); }
@@ -554,7 +555,6 @@ namespace Degree
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
             Updata_ToDoctor();
-            ISChange = false;
         }
         #endregion 保存
 
@@ -607,6 +607,8 @@ namespace Degree
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
                 FrmPlace.City = FrmPlace.Sheng = "";
+                pic = false;
+                dy = new CoequalitydoctorInfo();
             }
         }
         #endregion 上一个
@@ -626,6 +628,8 @@ namespace Degree
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
                 FrmPlace.City = FrmPlace.Sheng = "";
+                pic = false;
+                dy = new CoequalitydoctorInfo();
             }
         }
         #endregion 下一个
@@ -841,6 +845,7 @@ namespace Degree
                     if (MessageBox.Show("信息已经成功添加!还要继续添加吗?", "信息提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1, DegreeIndex);
+                        d = new CoequalitydoctorInfo();
                         d.Photo = Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
                         d.By10 = "";
                         FrmPlace.City = FrmPlace.Sheng = "";
@@ -894,7 +899,15 @@ namespace Degree
                         }
                         else if (chk == 2)
                         {
-                            e.Cancel = false;
+                            if (MessageBox.Show("该条信息已经存在于'" + vds.errMsg + "'中,\r\n是否添加该条信息?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                            {
+                                if (manager.AddTogerDoctor(d, 0))
+                                {
+                                    ErrMsg.AddMsg(0);
+                                    de = false;
+                                }
+                            }
+                            e.Cancel = de;
                         }
                         else
                         {
@@ -913,8 +926,9 @@ namespace Degree
                 ISChange = false;
                 if (MessageBox.Show("是否要修改信息?", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    ISChange = true;
                     Updata_ToDoctor();
-                    e.Cancel = false;
+                    e.Cancel = ISChange;
                 }
             }
         }
