@@ -469,6 +469,7 @@ namespace Degree
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1, DegreeIndex);
+                        scholar = new XuesInfo();
                         scholar.Photo = Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
                         scholar.by10 = "";
                         FrmPlace.City = FrmPlace.Sheng = "";
@@ -594,6 +595,7 @@ namespace Degree
                 {
                     Currency.SetCheckVal(DegreeIndex, 0);
                     ErrMsg.UpdateMsg(0);
+                    ISChange = false;
                 }
                 else
                 {
@@ -608,7 +610,6 @@ namespace Degree
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             Updata_Scholar();
-            ISChange = false;
         }
 
         /// <summary>
@@ -666,6 +667,8 @@ namespace Degree
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
                 FrmPlace.City = FrmPlace.Sheng = "";
+                pic = false;
+                sch = new XuesInfo();
             }
         }
 
@@ -685,6 +688,8 @@ namespace Degree
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
                 FrmPlace.City = FrmPlace.Sheng = "";
+                pic = false;
+                sch = new XuesInfo();
             }
         }
         #endregion
@@ -731,7 +736,15 @@ namespace Degree
                             }
                             else if (mag == 2)//2代表出现异常
                             {
-                                e.Cancel = false;
+                                if (MessageBox.Show("该条信息已经存在于'" + vds.errMsg + "'中,\r\n是否添加该条信息?", "提示",
+                                    MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                                {
+                                    if (manager.AddScholar(scholar, 0))
+                                    {
+                                        ErrMsg.AddMsg(0);
+                                        e.Cancel = false;
+                                    }
+                                }
                             }//3代表改用户不存在直接添加，否则该用户已经存在出现2次相同的情况
                             else
                             {
@@ -751,8 +764,9 @@ namespace Degree
                 if (MessageBox.Show("是否要修改信息?", "询问",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    ISChange = true;
                     Updata_Scholar();
-                    e.Cancel = false;
+                    e.Cancel = ISChange;
                 }
             }
         }
