@@ -567,6 +567,7 @@ namespace Degree
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         cuy.ClearCellText(axCell1,DegreeIndex);
+                        d = new Doctor();
                         d.Photo = Encoding.Default.GetBytes("0x01");   //下一条记录不带上一条的照片和籍贯
                         d.by10 = "";
                         FrmPlace.City = FrmPlace.Sheng = "";
@@ -792,12 +793,12 @@ namespace Degree
                 {
                     Currency.SetCheckVal(DegreeIndex,0);
                     ErrMsg.UpdateMsg(0);
+                    this.ISChange = false;
                 }
                 else 
                 {
                     ErrMsg.UpdateMsg(1);
                 }
-                this.ISChange = false;
             }
 
         }
@@ -853,6 +854,8 @@ namespace Degree
                 DataRow dr = manager.QueryDegreeInfo( DegreeIndex,Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
                 FrmPlace.City = FrmPlace.Sheng = "";
+                pic = false;
+                doctor = new Doctor();
             }
         }
 
@@ -869,6 +872,8 @@ namespace Degree
                 DataRow dr = manager.QueryDegreeInfo(DegreeIndex, Convert.ToInt32(table.Rows[cid][0].ToString()));
                 cuy.SetCellValues(axCell1, DegreeIndex, dr);
                 FrmPlace.City = FrmPlace.Sheng = "";
+                pic = false;
+                doctor = new Doctor();
             }
         }
 
@@ -900,7 +905,15 @@ namespace Degree
                         }
                         else if (blag == 2)
                         {
-                            e.Cancel = false;
+                            if (MessageBox.Show("该条信息已经存在于'" + vds.errMsg + "'中,\r\n是否添加该条信息?", "提示", 
+                                MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                            {
+                                if (manager.AddDoctorInfo(d, 0))
+                                {
+                                    ErrMsg.AddMsg(0);
+                                    e.Cancel = false;
+                                }
+                            }
                         }
                         else
                         {
@@ -921,8 +934,9 @@ namespace Degree
                 if (MessageBox.Show("是否要修改信息?", "询问", 
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    this.ISChange = true;
                     Updata_Doctor();
-                    e.Cancel = false;
+                    e.Cancel = this.ISChange;
                 }
             }
         }
