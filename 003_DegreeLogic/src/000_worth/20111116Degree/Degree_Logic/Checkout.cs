@@ -163,7 +163,7 @@ namespace Degree_Logic
             #endregion
 
             #region 正则表达式的使用
-            Regex reg = new Regex(@"^\d{17}(\d|x)$");
+            Regex reg = new Regex(@"^\d{17}(\d|x|X)$");
             Match mc = reg.Match(cid);
             if (!mc.Success)
             {
