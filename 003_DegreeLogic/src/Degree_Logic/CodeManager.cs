@@ -115,6 +115,10 @@ namespace Degree_Logic
         public DataTable GetSpecialtyScholar(string strName)
         {
             string strCode = GetCode(CodeSort.Specialty, strName);
+            if (strCode.Length < 2)
+            {
+                return new DataTable();
+            }
             strCode = EscapeSql(strCode.Substring(0, 2).ToString().Trim());
             string strsql = "select Code,CodeName from codetable where CodeSort='" + CodeSort.Specialty
                 + "'and code not like '" + strCode + "0000' and (code not like '" + strCode + "__00' and code like '" + strCode + "____') order by Code";
@@ -337,7 +341,12 @@ namespace Degree_Logic
         {
             if (value.Trim().Length>1)
             {
-                string strOne = GetCode(CodeSort.Specialty, value).Substring(0,2);
+                string strOne = GetCode(CodeSort.Specialty, value);
+                if (strOne.Length < 2)
+                {
+                    return new DataTable();
+                }
+                strOne = strOne.Substring(0,2);
                 string strSql = "select Code,CodeName from codetable where CodeSort='" + CodeSort.Specialty + "'and (Code like '" + EscapeSql(strOne) + "%' or code='x') order by Code";
                 return helper.SelectDataBase(strSql);
             }
@@ -624,7 +633,7 @@ namespace Degree_Logic
             else if (n == 1)
             {
                 b = helper.ListStrData("select distinct(" + subject + ") from " + temp + "" + Currency.tableName[1]) + "|";
-                b += helper.ListStrData("select distinct(" + subject + ") from " + temp + "" + Currency.tableName[3]);
+                b += helper.ListStrData("select distinct(" + subject + ") from " + temp + "" + Currency.tableName[3]) + "|";
                 b += helper.ListStrData("select distinct(" + subject + ") from " + temp + "" + Currency.tableName[6]);
             }
 
