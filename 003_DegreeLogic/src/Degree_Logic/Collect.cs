@@ -80,11 +80,11 @@ namespace Degree_Logic
                     objTabs[1] = tabs[i];
                     objTabs[2] = i;
                     ParameterizedThreadStart pts = new ParameterizedThreadStart(UpDataDataSetToDataBase);
+                    //修改线程状态为运行状态
+                    threadRun[i] = true;
                     //线程i启动立刻返回,虽然线程i在运行
                     ths[i] = new Thread(pts);
                     ths[i].Start(objTabs);
-                    //修改线程状态为运行状态
-                    threadRun[i] = true;
                     log.Debug("线程" + i.ToString() + "开始!\r\n");                    
                 }  
 				return 0;
@@ -169,7 +169,16 @@ namespace Degree_Logic
             ds.Tables[0].Merge(dtOne, true, MissingSchemaAction.Ignore);
             MySql.Data.MySqlClient.MySqlCommandBuilder cb
                        = new MySql.Data.MySqlClient.MySqlCommandBuilder(da);
-            int b = da.Update(ds);
+            int b = 0;
+            try
+            {
+                b = da.Update(ds);
+            }
+            catch (Exception ex)
+            {
+                log.Error("线程" + n.ToString() + "保存数据出错:" + ex.Message + "\r\n");
+                _IsErr = true;
+            }
 
             GetInfo(tabName, b);
             //关闭线程
@@ -306,6 +315,10 @@ namespace Degree_Logic
                 {
                     _currentCop = dtFiles.Rows[i][0].ToString();
                     WriteDataToDataBase(dtFiles.Rows[i][2].ToString(), dtFiles.Rows[i][1].ToString());
+                    //等待最后一个文件的线程全部结束
+                    while (!IsNext())
+                    {
+                    }
                     log.Debug(_currentCop + "的上报数据导入完成,共导入" + _currentcount.ToString() + "条数据!\r\n");
                     _currentcount = 0;
                     coll.UpdateXML(3,"0");
@@ -484,8 +497,9 @@ namespace Degree_Logic
                 }
                 return false;
             }
-            catch
+            catch (Exception ex)
             {
+                log.Error("解压文件出错:" + ex.Message + "\r\n");
                 return false;
             }
         }
@@ -581,6 +595,10 @@ namespace Degree_Logic
                     }
                     return backMsg;
                 }
+            }
+            else
+            {
+                return "数据文件不存在或解压失败!";
             }
             //获取文件名
             //从工具包提供的filelist中提出文件名
