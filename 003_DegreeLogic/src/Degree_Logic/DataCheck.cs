@@ -220,7 +220,7 @@ namespace Degree_Logic
                         }
                         break;
                     case "DOUBLE":
-                        if (Convert.ToDouble(inputvalue) > 100)
+                        if (IsFloat(inputvalue) && Convert.ToDouble(inputvalue) > 100)
                         {
                             returnstr = name + " 过长!\r\n";
                         }
@@ -1315,7 +1315,7 @@ namespace Degree_Logic
                     colname = colname + dttble.Rows[i][0].ToString() + ",";
                 }
                 colname = colname.Substring(0, colname.Length - 1);
-                ysql.ExecDataWork("INSERT INTO " + yeartablename + " (" + colname + ") SELECT " + colname + " FROM " + worktablename);//从指定表选出列 放到历史数据的指定表中
+                ysql.ExecDataWork("INSERT INTO " + yeartablename + " (" + colname + ") SELECT " + colname + " FROM " + worktablename + " WHERE GetDegreeDate >= '" + Currency.StartDate + "' AND GetDegreeDate <= '" + Currency.EndDate + "'");//从指定表选出列 放到历史数据的指定表中
                 return true;
             }
             catch (Exception ex)
