@@ -48,8 +48,8 @@ namespace Degree_Logic
                          break;
                      case "4":
                          {
-                             int basetotal = 0;
-                             int coequaltotal = 0;
+                             decimal basetotal = 0;
+                             decimal coequaltotal = 0;
                              int number = 2;
 
 
@@ -59,10 +59,12 @@ namespace Degree_Logic
 
                              object obj = ysql.GetSingle(sql);
                              object obj2 = ysql.GetSingle(sql1);
+                             int basecount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GetDegreeDate,Birthday)) From doctorinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
+                             int coequalcount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GetDegreeDate,Birthday)) From coequalitydoctorinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
 
                              if (obj.ToString().Length > 0)
                              {
-                                 basetotal = Convert.ToInt32(obj);
+                                 basetotal = Convert.ToDecimal(obj) * basecount;
                              }
                              else
                              {
@@ -70,7 +72,7 @@ namespace Degree_Logic
                              }
                              if (obj2.ToString().Length > 0)
                              {
-                                 coequaltotal = Convert.ToInt32(obj2);
+                                 coequaltotal = Convert.ToDecimal(obj2) * coequalcount;
                              }
                              else
                              {
@@ -78,7 +80,7 @@ namespace Degree_Logic
                              }
                              if (number != 0)
                              {
-                                 total = (basetotal + coequaltotal) / number;
+                                 total = Convert.ToInt32((basetotal + coequaltotal) / (basecount + coequalcount));
                              }
                              else
                              {
@@ -218,9 +220,9 @@ namespace Degree_Logic
                          break;
                      case "5":
                          {
-                             int basetotal = 0;
-                             int coequaltotal = 0;
-                             int teachertotal = 0;
+                             decimal basetotal = 0;
+                             decimal coequaltotal = 0;
+                             decimal teachertotal = 0;
                              int number = 3;
 
                              sql = "select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
@@ -230,10 +232,13 @@ namespace Degree_Logic
                              object obj = ysql.GetSingle(sql);
                              object obj1 = ysql.GetSingle(sq1);
                              object obj2 = ysql.GetSingle(sq2);
+                             int basecount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GetDegreeDate,Birthday)) From masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
+                             int coequalcount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GetDegreeDate,Birthday)) From coequalitymasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
+                             int teachercount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GetDegreeDate,Birthday)) From teachermasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
 
                              if (obj.ToString().Length > 0)
                              {
-                                 basetotal = Convert.ToInt32(obj);
+                                 basetotal = Convert.ToDecimal(obj) * basecount;
                              }
                              else
                              {
@@ -241,7 +246,7 @@ namespace Degree_Logic
                              }
                              if (obj1.ToString().Length > 0)
                              {
-                                 coequaltotal = Convert.ToInt32(obj1);
+                                 coequaltotal = Convert.ToDecimal(obj1) * coequalcount;
                              }
                              else
                              {
@@ -249,7 +254,7 @@ namespace Degree_Logic
                              }
                              if (obj2.ToString().Length > 0)
                              {
-                                 teachertotal = Convert.ToInt32(obj2);
+                                 teachertotal = Convert.ToDecimal(obj2) * teachercount;
                              }
                              else
                              {
@@ -257,7 +262,7 @@ namespace Degree_Logic
                              }
                              if (number != 0)
                              {
-                                 total = (basetotal + coequaltotal + teachertotal) / number;
+                                 total = Convert.ToInt32((basetotal + coequaltotal + teachertotal) / (basecount + coequalcount + teachercount));
                              }
                              else
                              {
@@ -297,19 +302,21 @@ namespace Degree_Logic
                          break;
                      case "8":
                          {
-                             int base8 = 0;
-                             int coequal8 = 0;
+                             decimal base8 = 0;
+                             decimal coequal8 = 0;
                              int number = 2;
 
-                             sql = "select round(AVG(DATEDIFF(GraduateDate,EnrollmentDate)/365)) From masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
-                             string sql88 = "select round(AVG(DATEDIFF(GraduateDate,EnrollmentDate)/365)) From teachermasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
+                             sql = "select AVG(DATEDIFF(GraduateDate,EnrollmentDate)/365) From masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
+                             string sql88 = "select AVG(DATEDIFF(GraduateDate,EnrollmentDate)/365) From teachermasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
                              object obj = ysql.GetSingle(sql);
                              object obj8 = ysql.GetSingle(sql88);
+                             int basecount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GraduateDate,EnrollmentDate)) From masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
+                             int teachercount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GraduateDate,EnrollmentDate)) From teachermasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
 
 
                              if (obj.ToString().Length > 0)
                              {
-                                 base8 = Convert.ToInt32(obj);
+                                 base8 = Convert.ToDecimal(obj) * basecount;
                              }
                              else
                              {
@@ -317,7 +324,7 @@ namespace Degree_Logic
                              }
                              if (obj8.ToString().Length > 0)
                              {
-                                 coequal8 = Convert.ToInt32(obj8);
+                                 coequal8 = Convert.ToDecimal(obj8) * teachercount;
                              }
                              else
                              {
@@ -325,7 +332,7 @@ namespace Degree_Logic
                              }
                              if (number != 0)
                              {
-                                 total = (base8 + coequal8) / number;
+                                 total = Convert.ToInt32(Math.Round((base8 + coequal8) / (basecount + teachercount), MidpointRounding.AwayFromZero));
                              }
                              else
                              {
