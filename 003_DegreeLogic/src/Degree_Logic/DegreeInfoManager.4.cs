@@ -190,7 +190,7 @@ namespace Degree_Logic
             xxx[50].Value = model.ConferMasterUnit;
 
             string sSort;
-            sSort = cmr.GetCode(CodeSort.SubjectSort, model.SubjectSort, 2);
+            sSort = cmr.GetCode(CodeSort.SubjectSort, model.GetMasterSort, 2);
             if (sSort.Trim() == "")
                 sSort = cmr.GetCode(CodeSort.Realm, model.GetMasterSort);
             xxx[51].Value = sSort;

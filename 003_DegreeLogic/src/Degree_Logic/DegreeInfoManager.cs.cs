@@ -13,7 +13,7 @@ sqlParams[33].Value = model.Studymode;sqlParams[34].Value = model.MentorName;sql
 sqlParams[36].Value = model.MentorPost;sqlParams[37].Value = model.CertificateID;sqlParams[38].Value = model.ISConfet;sqlParams[39].Value = cmr.GetCode(CodeSort.School, model.Masteracademy);
 sqlParams[40].Value = model.Masteracademy;string mcode = cmr.GetCode(CodeSort.SubjectSort, model.Masterspecialty, 6).Trim();
 if (mcode.Trim() == ""){mcode = cmr.GetCode(CodeSort.Realm, model.Masterspecialty);}sqlParams[41].Value = mcode;sqlParams[42].Value = model.Masterspecialty;sqlParams[43].Value = cmr.GetCode(CodeSort.School, model.ConferMasterUnit);
-sqlParams[44].Value = model.ConferMasterUnit;string gmcode = cmr.GetCode(CodeSort.SubjectSort, model.SubjectSort, 2);
+sqlParams[44].Value = model.ConferMasterUnit;string gmcode = cmr.GetCode(CodeSort.SubjectSort, model.GetMasterSort, 2);
 if (gmcode.Trim() == ""){gmcode = cmr.GetCode(CodeSort.Realm, model.GetMasterSort);}sqlParams[45].Value = gmcode;sqlParams[46].Value = model.GetMasterSort;sqlParams[47].Value = model.GetMasterDate;sqlParams[48].Value = cmr.GetCode(CodeSort.School, model.BenKeacademy);
 sqlParams[49].Value = model.BenKeacademy;sqlParams[50].Value = cmr.GetCodeSpecialty(model.Benkespecialty, 2);
 sqlParams[51].Value = model.Benkespecialty;sqlParams[52].Value = cmr.GetCode(CodeSort.School, model.ConferScholarUnit);
