@@ -1052,7 +1052,7 @@ namespace Degree_Logic
             {
                 if (CheckSuited(i, mo.IdentityID, CodeSort.School, dt.Rows[j][ColDBFName[i, 1]].ToString().Trim()))
                 {
-                    mo.ConferUnitCode = dt.Rows[j][ColDBFName[i, 1]].ToString().Trim();
+                    mo.ConferUnitCode = m_code;
                     mo.ConferUnit = CodeName;
                     if (mo.ConferUnitCode.Trim() != ConferunitCode.Trim())
                     {
@@ -3726,9 +3726,9 @@ namespace Degree_Logic
                                     }
                                     if (DoExistType == 1)
                                     {
-                                        Ckout.DeleteInfo(0, doctor.Name, doctor.IdentityID);
                                         if (ISUnit && ISYear)
                                         {
+                                            Ckout.DeleteInfo(0, doctor.Name, doctor.IdentityID);
                                             if (manager.AddDoctorInfo(doctor, 1))
                                             {
 
@@ -3771,9 +3771,9 @@ namespace Degree_Logic
                                     }
                                     if (DoExistType == 1)
                                     {
-                                        Ckout.DeleteInfo(1, mo.Name, mo.IdentityID);
                                         if (ISUnit && ISYear)
                                         {
+                                            Ckout.DeleteInfo(1, mo.Name, mo.IdentityID);
                                             if (manager.AddMaster(mo, 1))
                                             {
                                                 Num++;
@@ -3815,9 +3815,9 @@ namespace Degree_Logic
                                     }
                                     if (DoExistType == 1)
                                     {
-                                        Ckout.DeleteInfo(2, d.Name, d.IdentityID);
                                         if (ISUnit && ISYear)
                                         {
+                                            Ckout.DeleteInfo(2, d.Name, d.IdentityID);
                                             if (manager.AddTogerDoctor(d, 1))
                                             {
                                                 Num++;
@@ -3859,9 +3859,9 @@ namespace Degree_Logic
                                     }
                                     if (DoExistType == 1)
                                     {
-                                        Ckout.DeleteInfo(3, cm.Name, cm.IdentityID);
                                         if (ISUnit && ISYear)
                                         {
+                                            Ckout.DeleteInfo(3, cm.Name, cm.IdentityID);
                                             if (manager.AddTogerMaster(cm, 1))
                                             {
                                                 Num++;
@@ -3903,9 +3903,9 @@ namespace Degree_Logic
                                     }
                                     if (DoExistType == 1)
                                     {
-                                        Ckout.DeleteInfo(4, sd.Name, sd.IdentityID);
                                         if (ISUnit && ISYear)
                                         {
+                                            Ckout.DeleteInfo(4, sd.Name, sd.IdentityID);
                                             if (manager.AddSpecDoctor(sd, 1))
                                             {
                                                 Num++;
@@ -3947,9 +3947,9 @@ namespace Degree_Logic
                                     }
                                     if (DoExistType == 1)
                                     {
-                                        Ckout.DeleteInfo(5, master.Name, master.IdentityID);
                                         if (ISUnit && ISYear)
                                         {
+                                            Ckout.DeleteInfo(5, master.Name, master.IdentityID);
                                             if (manager.AddSpecMaster(master, 1))
                                             {
 
@@ -3993,9 +3993,9 @@ namespace Degree_Logic
                                     }
                                     if (DoExistType == 1)
                                     {
-                                        Ckout.DeleteInfo(6, teacher.Name, teacher.IdentityID);
                                         if (ISUnit && ISYear)
                                         {
+                                            Ckout.DeleteInfo(6, teacher.Name, teacher.IdentityID);
                                             if (manager.AddTeacherMaster(teacher, 1))
                                             {
 
@@ -4039,9 +4039,9 @@ namespace Degree_Logic
                                     }
                                     if (DoExistType == 1)
                                     {
-                                        Ckout.DeleteInfoScholar(7, xue.Name, xue.IdentityID, xue.specialtyCode);
                                         if (ISUnit && ISYear)
                                         {
+                                            Ckout.DeleteInfoScholar(7, xue.Name, xue.IdentityID, xue.specialtyCode);
                                             if (manager.AddScholar(xue, 1))
                                             {
 
