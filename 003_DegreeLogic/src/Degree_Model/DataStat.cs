@@ -69,9 +69,12 @@ namespace Degree_Logic
                 {
                     avgcount--;
                 }
+                string statWhere = " where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "'";
                 if (avgcount != 0)
                 {
-                    dtResult.Rows[j]["平均年龄"] = (avgAge1 + avgAge2 + avgAge3) / avgcount;
+                    dtResult.Rows[j]["平均年龄"] = Convert.ToInt32(ysql.GetSingle("select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From (select GetDegreeDate,Birthday from masterinfo" + statWhere +
+                                              " union all select GetDegreeDate,Birthday from coequalitymasterinfo" + statWhere +
+                                              " union all select GetDegreeDate,Birthday from teachermasterinfo" + statWhere + ") t"));
                 }
                 else
                 {
@@ -114,7 +117,8 @@ namespace Degree_Logic
 
                 if (avgcount2 != 0)
                 {
-                    dtResult.Rows[j]["平均学习年限"] = (avgStudyMoneth1 + avgStudyMoneth2) / avgcount2;
+                    dtResult.Rows[j]["平均学习年限"] = Convert.ToInt32(ysql.GetSingle("select AVG(DATEDIFF(GraduateDate,EnrollmentDate)/365) From (select GraduateDate,EnrollmentDate from masterinfo" + statWhere +
+                                              " union all select GraduateDate,EnrollmentDate from teachermasterinfo" + statWhere + ") t"));
                 }
                 else
                 {
