@@ -241,10 +241,11 @@ namespace Degree_Logic
         public MySqlDataReader ExecuteReader(string strSQL)
         {
             myComm = new MySqlCommand(strSQL, myConn);
+            MySqlDataReader myReader = null;
             try
             {
                 myConn.Open();
-                MySqlDataReader myReader = myComm.ExecuteReader();
+                myReader = myComm.ExecuteReader(CommandBehavior.CloseConnection);
                 return myReader;
             }
             catch (MySqlException e)
@@ -253,7 +254,8 @@ namespace Degree_Logic
             }
             finally
             {
-                myConn.Close();
+                if (myReader == null)
+                    myConn.Close();
 
             }
         }
@@ -364,10 +366,16 @@ namespace Degree_Logic
         {
 
             myConn.Open();
-            myComm = new MySqlCommand(tempStrSQL, myConn);
-            int rows = myComm.ExecuteNonQuery();
-            myConn.Close();
-            return rows;
+            try
+            {
+                myComm = new MySqlCommand(tempStrSQL, myConn);
+                int rows = myComm.ExecuteNonQuery();
+                return rows;
+            }
+            finally
+            {
+                myConn.Close();
+            }
 
         }
 
@@ -463,18 +471,19 @@ namespace Degree_Logic
         /// <returns>MySqlDataReader</returns>
         public MySqlDataReader RunProcedure(string storedProcName, IDataParameter[] parameters)
         {
+            MySqlDataReader returnReader = null;
             try
             {
                 myConn.Open();
                 myComm = BuildQueryCommand(myConn, storedProcName, parameters);
                 myComm.CommandType = CommandType.StoredProcedure;
-                MySqlDataReader returnReader = myComm.ExecuteReader();
-                myConn.Close();
+                returnReader = myComm.ExecuteReader(CommandBehavior.CloseConnection);
                 return returnReader;
             }
             finally
             {
-                myConn.Close();
+                if (returnReader == null)
+                    myConn.Close();
             }
         }
 
