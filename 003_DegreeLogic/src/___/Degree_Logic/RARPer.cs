@@ -23,7 +23,7 @@ namespace Degree_Logic
                 //创建压缩包所在的文件夹
                 System.IO.Directory.CreateDirectory(rarPatch);
                 //确定winrar压缩参数　　
-                string _rarArguments = " a    -z" + zhus + " " + rarName + "  " + patch + "  -df";
+                string _rarArguments = " a    \"-z" + zhus + "\" \"" + rarName + "\"  \"" + patch + "\"  -df";
                  //初始化进程参数实例
                 ProcessStartInfo _processStartInfo = new ProcessStartInfo();
                 //设置运行的外部程序
@@ -152,7 +152,13 @@ namespace Degree_Logic
                 while ((theEntry = s.GetNextEntry()) != null)
                 {
                     //获取文件路径
-                    string directoryName = Path.GetDirectoryName(filespath);
+                    string filePath = Path.GetFullPath(Path.Combine(filespath, theEntry.Name));
+                    string rootPath = Path.GetFullPath(filespath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                    if (!filePath.StartsWith(rootPath, StringComparison.OrdinalIgnoreCase))
+                    {
+                        continue;
+                    }
+                    string directoryName = Path.GetDirectoryName(filePath);
                     //获取文件名
                     string fileName = Path.GetFileName(theEntry.Name);
                     //创建目录
@@ -160,7 +166,7 @@ namespace Degree_Logic
                     if (fileName != String.Empty)
                     {
                         //创建输出流
-                        FileStream streamWriter = File.Create(filespath + theEntry.Name);
+                        FileStream streamWriter = File.Create(filePath);
                         //缓冲区大小
                         int size = 2048;
                         byte[] data = new byte[2048];
@@ -258,7 +264,7 @@ namespace Degree_Logic
                     Directory.CreateDirectory(unRarPatch);
                 }
                 //确定winrar解压参数
-                string _rarArguments = "rar cw \"" + rarPatch + "\" \"" + unRarPatch + "\"\\conment.txt";
+                string _rarArguments = "cw \"" + rarName + "\" \"" + unRarPatch + "\\conment.txt\"";
                 //初始化进程参数实例
                 ProcessStartInfo _processStartInfo = new ProcessStartInfo();
                 //设置运行的外部程序
