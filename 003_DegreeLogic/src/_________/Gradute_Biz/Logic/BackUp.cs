@@ -139,8 +139,9 @@ namespace Degree_Logic
                         }
                     }
                 }
-                p.StandardInput.WriteLine("exit");
-                return true;
+                p.StandardInput.WriteLine("exit %errorlevel%");
+                p.WaitForExit();
+                return p.ExitCode == 0;
             }
             catch (Exception ex)
             {
@@ -213,8 +214,9 @@ namespace Degree_Logic
                         }
                     }
                 }
-                p.StandardInput.WriteLine("exit");
-                return true;
+                p.StandardInput.WriteLine("exit %errorlevel%");
+                p.WaitForExit();
+                return p.ExitCode == 0;
 
             }
             catch (Exception ex)
