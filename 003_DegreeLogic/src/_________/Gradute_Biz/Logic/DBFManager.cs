@@ -668,6 +668,10 @@ namespace Degree_Logic
                 helper.ExecDBF(LocalPath, sql);
                 CurProgressNum++;
             }
+            if (File.Exists(path + "\\" + tableName + ".DBF"))
+            {
+                File.Delete(path + "\\" + tableName + ".DBF");
+            }
             File.Move(LocalPath + "/CodeTemp.DBF", path + "\\" + tableName + ".DBF");
             msg = "数据导出完成" + " \n";
             return msg;
