@@ -33,14 +33,16 @@ namespace Degree_Logic
 				int iCo = 0;
 				object objAverageAge=ysql.GetSingle("select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From doctorinfo where GetDegreeDate >='"+strStartDate+"' and  GetDegreeDate <='"+strEndDate+"' and "+strField+" = '"+str+"'");
 				object objAverageAge2= ysql.GetSingle("select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) from coequalitydoctorinfo where GetDegreeDate >='"+strStartDate+"' and  GetDegreeDate <='"+strEndDate+"' and "+strField+" = '"+str+"'");
-				int num = 2;
+				int iDocNum = Convert.ToInt32(dtDocStatResult.Rows[y]["其中学历博士"]);
+				int iCoNum = Convert.ToInt32(dtDocStatResult.Rows[y]["其中同等学历博士"]);
+				int num = iDocNum + iCoNum;
 				if (objAverageAge.ToString().Length!=0)
 				{
 					iAverageAge =Convert.ToInt32(objAverageAge);
 				}
 				else
 				{
-					num -=1;
+					num -= iDocNum;
 				}
 				if (objAverageAge2.ToString().Length!=0)
 				{
@@ -48,11 +50,11 @@ namespace Degree_Logic
 				}
 				else
 				{
-					num -= 1;
+					num -= iCoNum;
 				}
 				if(num!=0)
 				{
-					dtDocStatResult.Rows[y]["平均年龄"]=(iAverageAge+iCo)/num;
+					dtDocStatResult.Rows[y]["平均年龄"]=(iAverageAge*iDocNum+iCo*iCoNum)/num;
 				}
 				else
 				{
