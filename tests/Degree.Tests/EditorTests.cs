@@ -115,10 +115,10 @@ namespace Degree.Tests
                 if (cell.GetCellString(cuy.SetX(key, kind), cuy.Y, 0) == "") Pick(cell, kind, key);
         }
 
-        /// <summary>主窗口“修改”打开查询窗体，双击该记录打开记录窗体，在其中 change</summary>
-        private void Edit(FrmMain main, int kind, DataRow row, Action<Form, AxCell> change)
+        /// <summary>主窗口“修改”（mode 2：“查询”）打开查询窗体，双击该记录打开记录窗体，在其中 change</summary>
+        private void Edit(FrmMain main, int kind, DataRow row, Action<Form, AxCell> change, int mode = 1)
         {
-            FrmSelect select = new FrmSelect(kind, 1, main);
+            FrmSelect select = new FrmSelect(kind, mode, main);
             select.Show();
             DataGridView grid = Ui.Field<DataGridView>(select, "dataGridView1");
             int index = 0;
@@ -178,16 +178,21 @@ namespace Degree.Tests
             Form form = (Form)Ui.Call(new FrmMain(), "NewRecordForm", kind);
             form.Show();
             Fill(form, kind, "续录甲", Id(kind));
+            string dateKey = kind == 7 ? "GraduateDate" : "ThesisanswerDate", date = DateTime.Parse(Currency.StartDate).AddMonths(8).ToString("yyyy-MM-dd");
+            Type(Ui.Field<AxCell>(form, "axCell1"), kind, dateKey, date);   // 选填的日期只在甲中填写
             ChoosePlace(form, kind, 0);
             ChoosePhoto(form, kind);
             Ui.Run(delegate { Ui.Call(form, "toolStripButton1_Click", null, null); });   // 还要继续添加吗? 是
             Fill(form, kind, "续录乙", Id(kind).Substring(0, 16) + "50");
+            Type(Ui.Field<AxCell>(form, "axCell1"), kind, dateKey, "");   // 清空留在表格中的甲的日期
             Ui.Run(delegate { Ui.Call(form, "toolStripButton1_Click", null, null); form.Close(); }, SayNo("还要继续添加吗"));
             DataRow first = Find(kind, "续录甲"), second = Find(kind, "续录乙");
             Assert.NotEqual("", first["PlaceCode"].ToString());
             Assert.Equal("0x01", System.Text.Encoding.Default.GetString((byte[])second["Photo"]));
             Assert.Equal("", second["by10"].ToString());
             Assert.Equal("", second["PlaceCode"].ToString());
+            Assert.Equal(DateTime.Parse(date), Convert.ToDateTime(first[dateKey]));
+            Assert.NotEqual(first[dateKey].ToString(), second[dateKey].ToString());
             new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(first["ID"]));
             new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(second["ID"]));
         }
@@ -213,6 +218,65 @@ namespace Degree.Tests
             Assert.Equal("X2026001", changed["StudyID"]);
             Assert.Equal(row["PlaceCode"], changed["PlaceCode"]);
             new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(row["ID"]));
+        }
+
+        [Theory]
+        [InlineData(0)] [InlineData(1)] [InlineData(2)] [InlineData(3)]
+        [InlineData(4)] [InlineData(5)] [InlineData(6)] [InlineData(7)]
+        public void PhotoChosenForOneRecordIsNotSavedOnTheRecordTurnedTo(int kind)
+        {
+            FrmMain main = new FrmMain();
+            DataRow a = Add(main, kind, "翻看甲"), b = Add(main, kind, "翻看乙");
+            Edit(main, kind, a, delegate (Form form, AxCell cell)
+            {
+                ChoosePhoto(form, kind, 60);   // 为甲另选照片，不保存
+                DataTable table = Ui.Field<DataTable>(form, "table");
+                int cid = Ui.Field<int>(form, "cid");
+                bool next = cid + 1 < table.Rows.Count && b["ID"].Equals(table.Rows[cid + 1]["ID"]);
+                Ui.Call(form, next ? "toolStripButton7_Click" : "toolStripButton6_Click", null, null);   // 翻到乙
+                Assert.Equal("翻看乙", cell.GetCellString(cuy.SetX("Name", kind), cuy.Y, 0));
+                SaveEdit(form, kind);
+            }, 2);
+            using (Image photo = Image.FromStream(new System.IO.MemoryStream((byte[])Find(kind, "翻看乙")["Photo"])))
+                Assert.Equal(50, photo.Width);   // 乙原来的照片，不是为甲所选的 60×60 的照片
+            new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(a["ID"]));
+            new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(b["ID"]));
+        }
+
+        [Theory]
+        [InlineData(0)] [InlineData(1)] [InlineData(2)] [InlineData(3)]
+        [InlineData(4)] [InlineData(5)] [InlineData(6)] [InlineData(7)]
+        public void PersonInAnotherDegreeTableIsSavedWhenTheNewFormIsClosedWithSave(int kind)
+        {
+            FrmMain main = new FrmMain();
+            int other = kind == 1 ? 0 : 1;
+            DataRow first = Add(main, other, "两表者");
+            Form form = (Form)Ui.Call(main, "NewRecordForm", kind);
+            form.Show();
+            Fill(form, kind, "两表者", Id(other));
+            ChoosePhoto(form, kind);
+            Ui.Seen.Clear();
+            Ui.Run(delegate { form.Close(); });   // 是否要保存信息? 是；已经存在于…是否添加该条信息? 是
+            Assert.Contains(Ui.Seen, s => s.Contains("该条信息已经存在于'" + Currency.Chinese[other] + "'中"));
+            DataRow second = Find(kind, "两表者");
+            Assert.NotNull(second);
+            new DegreeInfoManager().DeleteInfo(Currency.tableName[other], Convert.ToInt32(first["ID"]));
+            new DegreeInfoManager().DeleteInfo(Currency.tableName[kind], Convert.ToInt32(second["ID"]));
+        }
+
+        [Fact]
+        public void ExamGradeAndCertificateOfACoequalMasterAreSavedWhenAdded()
+        {
+            Form form = (Form)Ui.Call(new FrmMain(), "NewRecordForm", 3);
+            form.Show();
+            Fill(form, 3, "考试者", Id(3));
+            Type(Ui.Field<AxCell>(form, "axCell1"), 3, "CollGrade", "85");
+            Type(Ui.Field<AxCell>(form, "axCell1"), 3, "CollExamID", "ZH2026001");
+            Ui.Run(delegate { Ui.Call(form, "toolStripButton1_Click", null, null); form.Close(); }, SayNo("还要继续添加吗"));
+            DataRow row = Find(3, "考试者");
+            Assert.Equal("85", row["CollGrade"].ToString());
+            Assert.Equal("ZH2026001", row["CollExamID"].ToString());
+            new DegreeInfoManager().DeleteInfo(Currency.tableName[3], Convert.ToInt32(row["ID"]));
         }
 
         [Fact]

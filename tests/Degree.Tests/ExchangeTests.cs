@@ -38,6 +38,8 @@ namespace Degree.Tests
                 Ui.Run(delegate { ok = back.ComeBack(bak); });
                 Assert.True(ok);
                 Assert.Equal("备份者", manager.QueryDegreeInfo(0, id)["Name"].ToString());
+                Ui.Run(delegate { ok = back.ComeBack(Path.Combine(Temp, "没有此备份.sql")); });
+                Assert.False(ok);
             }
             finally
             {

@@ -23,6 +23,12 @@ namespace Degree.Tests
         {
             string name = "记录" + kind;
             object model = Records.New(kind, name, "11010119900307" + (1000 + kind));
+            bool doctor = kind == 0 || kind == 2;   // 学历、同等学力博士：另有所获硕士学位的门类
+            if (doctor)
+            {
+                Records.Set(model, "SubjectSort", "理学");   // 所获硕士学位的门类与博士的不同
+                Records.Set(model, "GetMasterSort", "工学");
+            }
             Assert.True(Records.Save(manager, kind, model, false));
 
             DataRow row = Find(kind, name);
@@ -32,6 +38,7 @@ namespace Degree.Tests
             Assert.True(manager.SelectCount >= 1);
             int id = Convert.ToInt32(row["ID"]);
             Assert.Equal(name, manager.QueryDegreeInfo(kind, id)["Name"].ToString());
+            if (doctor) Assert.Equal("08", manager.QueryDegreeInfo(kind, id)["GetMasterSortCode"].ToString());
 
             Records.Set(model, "ID", id);
             Records.Set(model, "Name", name + "改");
@@ -40,6 +47,7 @@ namespace Degree.Tests
             DataRow changed = manager.QueryDegreeInfo(kind, id);
             Assert.Equal(name + "改", changed["Name"].ToString());
             Assert.Equal("2", changed["SexCode"].ToString());
+            if (doctor) Assert.Equal("08", changed["GetMasterSortCode"].ToString());
 
             Assert.True(manager.DeleteInfo(Currency.tableName[kind], id));
             Assert.Null(manager.QueryDegreeInfo(kind, id));

@@ -14,6 +14,7 @@ namespace Degree.Tests
             Assert.Contains("1990-03-07,男", ck.ErrMsg);
             Assert.True(ck.Check("11010119900307122x"));
             Assert.EndsWith("女", ck.ErrMsg);
+            Assert.True(ck.Check("11010119900307122X"));
 
             Assert.False(ck.Check("110101199013071234"));
             Assert.Equal("非法生日", ck.ErrMsg);

@@ -123,5 +123,17 @@ namespace Degree.Tests
             manager.DeleteInfo("masterinfo", Convert.ToInt32(a["ID"]));
             manager.DeleteInfo("masterinfo", Convert.ToInt32(b["ID"]));
         }
+
+        [Fact]
+        public void YearColumnCanBeChosenAfterACodedColumn()
+        {
+            FrmBatchUpdate form = new FrmBatchUpdate(new FrmMain());
+            form.Show();
+            Ui.Field<ComboBox>(form, "comboBox1").SelectedIndex = 3;   // 同等学力硕士
+            Ui.Field<ComboBox>(form, "cbocol").SelectedItem = "性别";
+            Ui.Field<ComboBox>(form, "cbocol").SelectedItem = "综合考试年份";
+            Assert.Equal((DateTime.Today.Year + 1).ToString(), Ui.Field<ComboBox>(form, "cboInfo").Text);
+            form.Close();
+        }
     }
 }

@@ -108,6 +108,43 @@ namespace Degree.Tests
         }
 
         [Fact]
+        public void AverageAgeWeighsEachTableByItsGraduates()
+        {
+            DegreeInfoManager manager = new DegreeInfoManager();
+            DateTime degreeDate = DateTime.Parse(Currency.StartDate).AddMonths(9);
+            int[] kinds = { 0, 0, 2, 1, 1, 3 };   // 博士、硕士：两人 30 岁在学历教育表，一人 36 岁在同等学力表
+            for (int i = 0; i < kinds.Length; i++)
+            {
+                object m = Records.New(kinds[i], "平均年龄", "11010119900307" + (3000 + i));
+                Records.Set(m, "SubjectSort", "工学");
+                Records.Set(m, "Birthday", degreeDate.AddYears(kinds[i] < 2 ? -30 : -36));
+                Assert.True(Records.Save(manager, kinds[i], m, false));
+            }
+            FrmMain main = new FrmMain();
+            try
+            {
+                main.Show();
+                ToolStripMenuItem stat = (ToolStripMenuItem)main.MainMenuStrip.Items[2];
+                for (int i = 1; i <= 2; i++)   // 博士学位授予统计、硕士学位授予统计
+                {
+                    DataTable result = null;
+                    Ui.Run(delegate { stat.DropDownItems[i].PerformClick(); }, f =>
+                    {
+                        if (f is FrmStatResult) result = (DataTable)Ui.Field<DataGridView>(f, "dataGridView1").DataSource;
+                        return false;
+                    });
+                    Assert.Equal("32", result.Select("学科门类='工学'")[0]["平均年龄"].ToString());
+                }
+            }
+            finally
+            {
+                main.Close();
+                foreach (int kind in new[] { 0, 1, 2, 3 })
+                    helper.ExecDataWork("delete from " + Currency.tableName[kind] + " where Name='平均年龄'");
+            }
+        }
+
+        [Fact]
         public void CurrentYearStatisticsCountTheRecordsOfTheWorkYear()
         {
             DegreeInfoManager manager = new DegreeInfoManager();
