@@ -274,7 +274,7 @@ INSERT INTO codetable (CodeSort, Code, CodeName, departmentCode, department, pro
 (@s, '10610', '四川大学', '360', '教育部', '510000', '四川省', 1, 1),
 (@s, '10698', '西安交通大学', '360', '教育部', '610000', '陕西省', 1, 1);
 
--- the columns the upgrade job (UpgradeClass) always fills
+-- the columns the upgrade job (Upgrade) always fills
 UPDATE codetable SET
   Description = IFNULL(Description, ''),
   WriteDate = '2011-01-01 00:00:00',
