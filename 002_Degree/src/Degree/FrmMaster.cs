@@ -206,7 +206,7 @@ namespace Degree
                 cuy.LoadInit(axCell1, cmr.getMinz(CheckChina), cuy.SetX("Nation",DegreeIndex), cuy.Y);
             }
             //学科门类发生更改
-            if (e.col == cuy.SetX("SubjectSort", 1) && e.row == cuy.Y)
+            if (e.col == cuy.SetX("SubjectSort", DegreeIndex) && e.row == cuy.Y)
             {
                 //如果是学位类别为空时,学位类别会发生相应改变
                 if (axCell1.GetCellString2(cuy.SetX("GetDegreeSort", DegreeIndex), cuy.Y, 0).Trim() == "")
@@ -219,7 +219,7 @@ namespace Degree
                 cuy.LoadInit(axCell1, ds, cuy.SetX("FirstSubject", DegreeIndex), cuy.Y);
             }
             //一级学科发生更改
-            if (e.col == cuy.SetX("FirstSubject", 1) && e.row == cuy.Y)
+            if (e.col == cuy.SetX("FirstSubject", DegreeIndex) && e.row == cuy.Y)
             {
                 axCell1.SetCellString(cuy.SetX("SecondSubject", DegreeIndex), cuy.Y, 0, "");
                 DataTable dns = cmr.GetSecondSubjectName(axCell1.GetCellString2(cuy.SetX("FirstSubject", DegreeIndex), cuy.Y, 0));

@@ -883,12 +883,12 @@ namespace Degree
                     if (dck.CheckFrom(Application.StartupPath + @"/ValadatorConfigs/coequalitydoctorinfo.xml", axCell1))
                     {
                         EndueToDoctor();
-                        int chk = vds.CheckInfo(2, d.Name, d.IdentityID);
+                        int chk = vds.CheckInfo(DegreeIndex, d.Name, d.IdentityID);
                         if (chk == 1)
                         {
                             if (MessageBox.Show("该条信息已经存在,还要继续添加吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                             {
-                                vds.DeleteInfo(2, d.Name, d.IdentityID);
+                                vds.DeleteInfo(DegreeIndex, d.Name, d.IdentityID);
                                 if (manager.AddTogerDoctor(d, 0))
                                 {
                                     ErrMsg.AddMsg(0);

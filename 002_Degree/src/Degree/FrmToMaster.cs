@@ -445,9 +445,9 @@ namespace Degree
 			if(dck.CheckFrom(Application.StartupPath + "/ValadatorConfigs/coequalitymasterinfo.xml",axCell1))
 			{
 				EndueToMaster();
-				int n=vds.CheckInfo(3, d.Name,d.IdentityID);
+				int n=vds.CheckInfo(DegreeIndex, d.Name,d.IdentityID);
 				if(n==1)
-				{if(ErrMsg.ReturnMsg(Currency.Chinese[3],0)==DialogResult.No) return;}
+				{if(ErrMsg.ReturnMsg(Currency.Chinese[DegreeIndex],0)==DialogResult.No) return;}
 				else if(n==2)
 				{
 					if(MessageBox.Show("该条信息已经存在于'"+vds.errMsg+"'中,\r\n是否添加该条信息?","提示",MessageBoxButtons.YesNo,MessageBoxIcon.Information)==DialogResult.No)
