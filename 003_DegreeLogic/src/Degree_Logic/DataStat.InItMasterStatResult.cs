@@ -32,54 +32,9 @@ namespace Degree_Logic
                 dtResult.Rows[j]["其中女"] = Convert.ToInt32(ysql.GetSingle("select count(*) from masterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "' and SexCode = '2' and SexCode <> ''")) +
                                           Convert.ToInt32(ysql.GetSingle("select count(*) from coequalitymasterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "' and SexCode = '2' and SexCode <> ''")) +
                                           Convert.ToInt32(ysql.GetSingle("select count(*) from teachermasterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "' and SexCode = '2'"));
-                int avgAge1 = 0;
-                int avgAge2 = 0;
-                int avgAge3 = 0;
-
-                object objAvgAge1;
-                object objAvgAge2;
-                object objAvgAge3;
-                objAvgAge1 = ysql.GetSingle("select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From masterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "'");
-                objAvgAge2 = ysql.GetSingle("select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From coequalitymasterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "'");
-                objAvgAge3 = ysql.GetSingle("select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From teachermasterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "'");
-                int avgcount = 3;
-                if (objAvgAge1.ToString().Length != 0)
-                {
-                    avgAge1 = Convert.ToInt32(objAvgAge1);
-                }
-                else
-                {
-                    avgcount--;
-                }
-
-                if (objAvgAge2.ToString().Length != 0)
-                {
-                    avgAge2 = Convert.ToInt32(objAvgAge2);
-                }
-                else
-                {
-                    avgcount--;
-                }
-
-                if (objAvgAge3.ToString().Length != 0)
-                {
-                    avgAge3 = Convert.ToInt32(objAvgAge3);
-                }
-                else
-                {
-                    avgcount--;
-                }
                 string statWhere = " where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "'";
-                if (avgcount != 0)
-                {
-                    dtResult.Rows[j]["平均年龄"] = Convert.ToInt32(ysql.GetSingle("select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From (select GetDegreeDate,Birthday from masterinfo" + statWhere +
-                                              " union all select GetDegreeDate,Birthday from coequalitymasterinfo" + statWhere +
-                                              " union all select GetDegreeDate,Birthday from teachermasterinfo" + statWhere + ") t"));
-                }
-                else
-                {
-                    dtResult.Rows[j]["平均年龄"] = "0";
-                }
+                object avgAge = GetUnionAvg("DATEDIFF(GetDegreeDate,Birthday)/365", "GetDegreeDate,Birthday", statWhere, "masterinfo", "coequalitymasterinfo", "teachermasterinfo");
+                dtResult.Rows[j]["平均年龄"] = avgAge.ToString().Length != 0 ? (object)Convert.ToInt32(avgAge) : "0";
 
 
                 dtResult.Rows[j]["少数民族"] = Convert.ToInt32(ysql.GetSingle("select count(*) from masterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "' and  NationCode <> '01' and NationCode!='97' and NationCode!='98'")) +
@@ -89,41 +44,8 @@ namespace Degree_Logic
                                             Convert.ToInt32(ysql.GetSingle("select count(*) from coequalitymasterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "' and PolityCode ='01'")) +
                                             Convert.ToInt32(ysql.GetSingle("select count(*) from teachermasterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "' and PolityCode ='01'"));
 
-                int avgStudyMoneth1 = 0;
-                int avgStudyMoneth2 = 0;
-                object objAvgStudyMoneth1;
-                object objAvgStudyMoneth2;
-
-                objAvgStudyMoneth1 = ysql.GetSingle("select AVG(DATEDIFF(GraduateDate,EnrollmentDate)/365) From masterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "'");
-                objAvgStudyMoneth2 = ysql.GetSingle("select AVG(DATEDIFF(GraduateDate,EnrollmentDate)/365) From teachermasterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "'");
-                int avgcount2 = 2;
-                if (objAvgStudyMoneth1.ToString().Length != 0)
-                {
-                    avgStudyMoneth1 = Convert.ToInt32(objAvgStudyMoneth1);
-                }
-                else
-                {
-                    avgcount2--;
-                }
-
-                if (objAvgStudyMoneth2.ToString().Length != 0)
-                {
-                    avgStudyMoneth2 = Convert.ToInt32(objAvgStudyMoneth2);
-                }
-                else
-                {
-                    avgcount2--;
-                }
-
-                if (avgcount2 != 0)
-                {
-                    dtResult.Rows[j]["平均学习年限"] = Convert.ToInt32(ysql.GetSingle("select AVG(DATEDIFF(GraduateDate,EnrollmentDate)/365) From (select GraduateDate,EnrollmentDate from masterinfo" + statWhere +
-                                              " union all select GraduateDate,EnrollmentDate from teachermasterinfo" + statWhere + ") t"));
-                }
-                else
-                {
-                    dtResult.Rows[j]["平均学习年限"] = "0";
-                }
+                object avgStudy = GetUnionAvg("DATEDIFF(GraduateDate,EnrollmentDate)/365", "GraduateDate,EnrollmentDate", statWhere, "masterinfo", "teachermasterinfo");
+                dtResult.Rows[j]["平均学习年限"] = avgStudy.ToString().Length != 0 ? (object)Convert.ToInt32(avgStudy) : "0";
 
                 dtResult.Rows[j]["其中一级学科授予"] = Convert.ToInt32(ysql.GetSingle("select count(*) from masterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "' and ISConfet = True")) +
                                            Convert.ToInt32(ysql.GetSingle("select count(*) from coequalitymasterinfo where GetDegreeDate >='" + Currency.StartDate + "' and  GetDegreeDate <='" + Currency.EndDate + "' and " + FeildName + " = '" + FeildValue + "' and ISConfet = True")) +

@@ -19,6 +19,7 @@ namespace Degree_Logic
             dataValue = EscapeValue(dataValue);
             bool isSubjectSort = dataField == "SubjectSortCode";
             dataField = QuoteIdentifier(dataField);
+            string statWhere = " where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
             int total = 0;
             string sql;
 
@@ -48,44 +49,8 @@ namespace Degree_Logic
                          break;
                      case "4":
                          {
-                             decimal basetotal = 0;
-                             decimal coequaltotal = 0;
-                             int number = 2;
-
-
-                             sql = "select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From doctorinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
-                             sql1 = "select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From coequalitydoctorinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
-
-
-                             object obj = ysql.GetSingle(sql);
-                             object obj2 = ysql.GetSingle(sql1);
-                             int basecount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GetDegreeDate,Birthday)) From doctorinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
-                             int coequalcount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GetDegreeDate,Birthday)) From coequalitydoctorinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
-
-                             if (obj.ToString().Length > 0)
-                             {
-                                 basetotal = Convert.ToDecimal(obj) * basecount;
-                             }
-                             else
-                             {
-                                 number--;
-                             }
-                             if (obj2.ToString().Length > 0)
-                             {
-                                 coequaltotal = Convert.ToDecimal(obj2) * coequalcount;
-                             }
-                             else
-                             {
-                                 number--;
-                             }
-                             if (number != 0)
-                             {
-                                 total = Convert.ToInt32((basetotal + coequaltotal) / (basecount + coequalcount));
-                             }
-                             else
-                             {
-                                 total = 0;
-                             }
+                             object avg = GetUnionAvg("DATEDIFF(GetDegreeDate,Birthday)/365", "GetDegreeDate,Birthday", statWhere, "doctorinfo", "coequalitydoctorinfo");
+                             total = avg.ToString().Length > 0 ? Convert.ToInt32(avg) : 0;
                          }
                          break;
                      case "5":
@@ -220,54 +185,8 @@ namespace Degree_Logic
                          break;
                      case "5":
                          {
-                             decimal basetotal = 0;
-                             decimal coequaltotal = 0;
-                             decimal teachertotal = 0;
-                             int number = 3;
-
-                             sql = "select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
-                             string sq1 = "select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From coequalitymasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
-                             string sq2 = "select AVG(DATEDIFF(GetDegreeDate,Birthday)/365) From teachermasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
-
-                             object obj = ysql.GetSingle(sql);
-                             object obj1 = ysql.GetSingle(sq1);
-                             object obj2 = ysql.GetSingle(sq2);
-                             int basecount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GetDegreeDate,Birthday)) From masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
-                             int coequalcount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GetDegreeDate,Birthday)) From coequalitymasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
-                             int teachercount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GetDegreeDate,Birthday)) From teachermasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
-
-                             if (obj.ToString().Length > 0)
-                             {
-                                 basetotal = Convert.ToDecimal(obj) * basecount;
-                             }
-                             else
-                             {
-                                 number--;
-                             }
-                             if (obj1.ToString().Length > 0)
-                             {
-                                 coequaltotal = Convert.ToDecimal(obj1) * coequalcount;
-                             }
-                             else
-                             {
-                                 number--;
-                             }
-                             if (obj2.ToString().Length > 0)
-                             {
-                                 teachertotal = Convert.ToDecimal(obj2) * teachercount;
-                             }
-                             else
-                             {
-                                 number--;
-                             }
-                             if (number != 0)
-                             {
-                                 total = Convert.ToInt32((basetotal + coequaltotal + teachertotal) / (basecount + coequalcount + teachercount));
-                             }
-                             else
-                             {
-                                 total = 0;
-                             }
+                             object avg = GetUnionAvg("DATEDIFF(GetDegreeDate,Birthday)/365", "GetDegreeDate,Birthday", statWhere, "masterinfo", "coequalitymasterinfo", "teachermasterinfo");
+                             total = avg.ToString().Length > 0 ? Convert.ToInt32(avg) : 0;
                          }
                          break;
                      case "6":
@@ -302,42 +221,8 @@ namespace Degree_Logic
                          break;
                      case "8":
                          {
-                             decimal base8 = 0;
-                             decimal coequal8 = 0;
-                             int number = 2;
-
-                             sql = "select AVG(DATEDIFF(GraduateDate,EnrollmentDate)/365) From masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
-                             string sql88 = "select AVG(DATEDIFF(GraduateDate,EnrollmentDate)/365) From teachermasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'";
-                             object obj = ysql.GetSingle(sql);
-                             object obj8 = ysql.GetSingle(sql88);
-                             int basecount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GraduateDate,EnrollmentDate)) From masterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
-                             int teachercount = Convert.ToInt32(ysql.GetSingle("select COUNT(DATEDIFF(GraduateDate,EnrollmentDate)) From teachermasterinfo where GetDegreeDate >='" + firstyear + "' and  GetDegreeDate <='" + secondyear + "' and " + dataField + " = '" + dataValue + "'"));
-
-
-                             if (obj.ToString().Length > 0)
-                             {
-                                 base8 = Convert.ToDecimal(obj) * basecount;
-                             }
-                             else
-                             {
-                                 number--;
-                             }
-                             if (obj8.ToString().Length > 0)
-                             {
-                                 coequal8 = Convert.ToDecimal(obj8) * teachercount;
-                             }
-                             else
-                             {
-                                 number--;
-                             }
-                             if (number != 0)
-                             {
-                                 total = Convert.ToInt32(Math.Round((base8 + coequal8) / (basecount + teachercount), MidpointRounding.AwayFromZero));
-                             }
-                             else
-                             {
-                                 total = 0;
-                             }
+                             object avg = GetUnionAvg("DATEDIFF(GraduateDate,EnrollmentDate)/365", "GraduateDate,EnrollmentDate", statWhere, "masterinfo", "teachermasterinfo");
+                             total = avg.ToString().Length > 0 ? Convert.ToInt32(Math.Round(Convert.ToDecimal(avg), MidpointRounding.AwayFromZero)) : 0;
                          }
                          break;
                      case "9":
@@ -734,6 +619,19 @@ namespace Degree_Logic
                  }
              }
              return total;
+        }
+
+        /// <summary>
+        /// 各表中符合条件的记录合在一起求 expression 的平均值（按各表人数加权）；没有记录时为空串
+        /// </summary>
+        private object GetUnionAvg(string expression, string columns, string where, params string[] tables)
+        {
+            string[] selects = new string[tables.Length];
+            for (int i = 0; i < tables.Length; i++)
+            {
+                selects[i] = "select " + columns + " from " + tables[i] + where;
+            }
+            return ysql.GetSingle("select AVG(" + expression + ") From (" + string.Join(" union all ", selects) + ") t");
         }
 
         private static string EscapeValue(string value)
