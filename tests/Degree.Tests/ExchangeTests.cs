@@ -27,6 +27,8 @@ namespace Degree.Tests
             try
             {
                 BackUp back = new BackUp();
+                System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+                back.ShowMessage += delegate (string line) { lines.Add(line); };   // cmd 回显的命令行
                 bool ok = false;
                 Ui.Run(delegate { ok = back.BackDatabase(bak); });
                 Assert.True(ok);
@@ -40,6 +42,8 @@ namespace Degree.Tests
                 Assert.Equal("备份者", manager.QueryDegreeInfo(0, id)["Name"].ToString());
                 Ui.Run(delegate { ok = back.ComeBack(Path.Combine(Temp, "没有此备份.sql")); });
                 Assert.False(ok);
+                Assert.Contains(lines, line => line.Contains("mysqldump"));
+                Assert.DoesNotContain(lines, line => line.Contains(new MySql.Data.MySqlClient.MySqlConnectionStringBuilder(Obtatix_SQLHelper.connString).Password));
             }
             finally
             {
@@ -83,6 +87,9 @@ namespace Degree.Tests
                 Assert.Equal("共汇总出：1条数据", own);
                 Assert.Equal(1, Convert.ToInt32(helper.GetSingle("select count(*) " + sql)));
                 Assert.Contains("99999的上报文件(99999.rar)  不是本单位的数据", other);
+                string comment = null;
+                Ui.Run(delegate { comment = new RARPER().ReadRarFileInfo(Path.Combine(Temp, "degree8/comment"), Temp, Path.Combine(Temp, "degree8/没有此包.rar")); });
+                Assert.Equal("", comment);
             }
             finally
             {
@@ -117,6 +124,13 @@ namespace Degree.Tests
                 Assert.False(older.BeginUpgrade(new ProgressBar()));
                 Assert.Equal("当前代码库版本号大于升级的代码库版本号", older.Msg);
                 Assert.Equal(2, Convert.ToInt32(helper.GetSingle("select count(*) from codetable where CodeSort='测试'")));
+
+                File.WriteAllText(file, Codes(version, "2001-13-45"));   // 第二行的日期有误：原有代码不变
+                Upgrade bad = new Upgrade(file);
+                Assert.False(bad.BeginUpgrade(new ProgressBar()));
+                Assert.StartsWith("代码库升级失败", bad.Msg);
+                Assert.Equal(2, Convert.ToInt32(helper.GetSingle("select count(*) from codetable")));
+                Assert.Equal(1, Convert.ToInt32(helper.GetSingle("select count(*) from codetable where WriteDate='2001-02-03'")));
             }
             finally
             {

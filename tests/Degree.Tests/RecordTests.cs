@@ -97,7 +97,14 @@ namespace Degree.Tests
             CodeManager cmr = new CodeManager();
             Assert.Equal("990099", cmr.GetCode("测试类别", "测试代码"));
             Assert.Equal("测试代码", cmr.GetSingleName("测试类别", "990099"));
-            new Obtatix_SQLHelper().ExecDataWork("delete from codetable where Code='990099'");
+            Assert.Equal(1, cmr.GetAllCodeInfo("", "990099", "测试代码", false).Rows.Count);   // 代码和名称，不选类别
+            Assert.Equal(1, cmr.GetAllCodeInfo("", "0099", "测试", true).Rows.Count);
+            IDataParameter[] ps = Array.ConvertAll("code codename description codesort writedate departmentCode department propertyCode property provinceCode province ismaster isarmyschool is211school".Split(' '),
+                name => (IDataParameter)new MySql.Data.MySqlClient.MySqlParameter("?x" + name, name == "code" ? "990098" : null));
+            int rows;
+            Assert.Equal(0, new Obtatix_SQLHelper().RunProcedure("codetable_ADD", ps, out rows));
+            Assert.Equal(1, rows);
+            new Obtatix_SQLHelper().ExecDataWork("delete from codetable where Code in ('990099','990098')");
         }
     }
 }

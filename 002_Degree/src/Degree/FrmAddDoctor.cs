@@ -895,9 +895,9 @@ namespace Degree
                         {
                             if (ErrMsg.ReturnMsg("", 0) == DialogResult.Yes)
                             {
-                                vds.DeleteInfo(DegreeIndex, d.Name, d.IdentityID);
                                 if (manager.AddDoctorInfo(d, 0))
                                 {
+                                    vds.DeleteInfo(DegreeIndex, d.Name, d.IdentityID, vds.GetMaxID(DegreeIndex));
                                     ErrMsg.AddMsg(0);
                                     e.Cancel = false;
                                 }

@@ -726,9 +726,9 @@ namespace Degree
                                 //1表示该信息已经存在：询问是否还要继续添加
                                 if (MessageBox.Show("该条信息已经存在,还要继续添加吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                                 {
-                                    vds.DeleteInfoScholar(DegreeIndex, scholar.Name, scholar.IdentityID, scholar.GetDegreeSort);
                                     if (manager.AddScholar(scholar, 0))
                                     {
+                                        vds.DeleteInfoScholar(DegreeIndex, scholar.Name, scholar.IdentityID, scholar.GetDegreeSort, vds.GetMaxID(DegreeIndex));
                                         ErrMsg.AddMsg(0);
                                         e.Cancel = false;
                                     }

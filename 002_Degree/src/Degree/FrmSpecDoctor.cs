@@ -812,9 +812,9 @@ namespace Degree
                         {
                             if (MessageBox.Show("该条信息已经存在,还要继续添加吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                             {
-                                vds.DeleteInfo(DegreeIndex, d.Name, d.IdentityID);
                                 if (manager.AddSpecDoctor(d, 0))
                                 {
+                                    vds.DeleteInfo(DegreeIndex, d.Name, d.IdentityID, vds.GetMaxID(DegreeIndex));
                                     ErrMsg.AddMsg(0);
                                     e.Cancel = false;
                                 }

@@ -516,10 +516,6 @@ namespace Degree
                     {
                         return;
                     }
-                    else
-                    {
-                        this.vds.DeleteInfo(DegreeIndex, this.d.Name, this.d.IdentityID);
-                    }
                 }
                 if (flag == 2)
                 {
@@ -531,6 +527,10 @@ namespace Degree
                 bool success = this.manager.AddSpecMaster(this.d, 0);
                 if (success)
                 {
+                    if (flag == 1)
+                    {
+                        this.vds.DeleteInfo(DegreeIndex, this.d.Name, this.d.IdentityID, this.vds.GetMaxID(DegreeIndex));
+                    }
                     Currency.SetCheckVal(DegreeIndex, 0);
                     if (MessageBox.Show("信息已经成功添加!" + "还要继续添加吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -814,9 +814,9 @@ namespace Degree
                         {
                             if (MessageBox.Show("该条信息已经存在,还要继续添加吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                             {
-                                this.vds.DeleteInfo(DegreeIndex, this.d.Name, this.d.IdentityID);
                                 if (this.manager.AddSpecMaster(this.d, 0))
                                 {
+                                    this.vds.DeleteInfo(DegreeIndex, this.d.Name, this.d.IdentityID, this.vds.GetMaxID(DegreeIndex));
                                     ErrMsg.AddMsg(0);
                                     e.Cancel = false;
                                 }

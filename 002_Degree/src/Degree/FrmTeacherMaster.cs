@@ -681,9 +681,9 @@ namespace Degree
                             DialogResult reResult = MessageBox.Show("该条信息已经存在,还要继续添加吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                             if (reResult == DialogResult.Yes)
                             {
-                                vds.DeleteInfo(DegreeIndex, d.Name, d.IdentityID);
                                 if (manager.AddTeacherMaster(d, 0))
                                 {
+                                    vds.DeleteInfo(DegreeIndex, d.Name, d.IdentityID, vds.GetMaxID(DegreeIndex));
                                     ErrMsg.AddMsg((int)IsOK.True);
                                     e.Cancel = false;
                                 }

@@ -888,9 +888,9 @@ namespace Degree
                         {
                             if (MessageBox.Show("该条信息已经存在,还要继续添加吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                             {
-                                vds.DeleteInfo(DegreeIndex, d.Name, d.IdentityID);
                                 if (manager.AddTogerDoctor(d, 0))
                                 {
+                                    vds.DeleteInfo(DegreeIndex, d.Name, d.IdentityID, vds.GetMaxID(DegreeIndex));
                                     ErrMsg.AddMsg(0);
                                     de = false;
                                 }

@@ -110,9 +110,10 @@ namespace Degree_Logic
                 start.CreateNoWindow = true;
                 start.WindowStyle = ProcessWindowStyle.Hidden;
                 start.UseShellExecute = false;
+                start.EnvironmentVariables["MYSQL_PWD"] = new MySql.Data.MySqlClient.MySqlConnectionStringBuilder(Obtatix_SQLHelper.connString).Password;//密码不出现在命令行中
                 Process p = Process.Start(start);
                 StreamWriter log = p.StandardInput;
-                log.WriteLine("\"" + System.Windows.Forms.Application.StartupPath + "/OperaMySql/bin/mysqldump\" -uroot -pyour_password --default-character-set=gbk -R degreeconfer> \"" + path + "\"");
+                log.WriteLine("\"" + System.Windows.Forms.Application.StartupPath + "/OperaMySql/bin/mysqldump\" -uroot --default-character-set=gbk -R degreeconfer> \"" + path + "\"");
                 StreamReader r_Output = p.StandardOutput;
                 DateTime bbb = DateTime.Now;
                 while (true)
@@ -185,8 +186,9 @@ namespace Degree_Logic
                 start.CreateNoWindow = true;
                 start.WindowStyle = ProcessWindowStyle.Hidden;
                 start.UseShellExecute = false;
+                start.EnvironmentVariables["MYSQL_PWD"] = new MySql.Data.MySqlClient.MySqlConnectionStringBuilder(Obtatix_SQLHelper.connString).Password;//密码不出现在命令行中
                 Process p = Process.Start(start);
-                string s = "\"" + System.Windows.Forms.Application.StartupPath + "/OperaMySql/bin/mysql\" -uroot -pyour_password  degreeconfer < \"" + path + "\"";
+                string s = "\"" + System.Windows.Forms.Application.StartupPath + "/OperaMySql/bin/mysql\" -uroot  degreeconfer < \"" + path + "\"";
                 p.StandardInput.WriteLine(s);
                 StreamReader r_Output = p.StandardOutput;
                 DateTime bbb = DateTime.Now;

@@ -761,5 +761,11 @@ namespace Degree_Logic
                        + SqlText(m_name) + "' and IdentityID='" + SqlText(id) + "' and GetDegreeSort='" + SqlText(degreeSort) + "' and ID !=" + NumID + "";
             return helper.ExecDataWork(sql);
         }
+
+        //刚添加的记录的ID（表中最大的ID）：添加成功后再删除原有的同一条信息
+        public long GetMaxID(int n)
+        {
+            return Convert.ToInt64(helper.GetSingle("select ifnull(max(ID),0) from " + Currency.tableName[n]));
+        }
     }
 }

@@ -709,9 +709,9 @@ namespace Degree_Logic
                 {
                     strSql = "select ID ,Code ,CodeName , Description , CodeSort ,WriteDate from codetable where CodeName like '%" + codeName + "%'";
                 }
-                if (sort != "" && codeName != "" && code == "")
+                if (code != "" && codeName != "" && sort == "")
                 {
-                    strSql = "select ID ,Code ,CodeName , Description , CodeSort ,WriteDate from codetable where CodeSort='" + sort + "'and CodeName like '%" + codeName + "%'";
+                    strSql = "select ID ,Code ,CodeName , Description , CodeSort ,WriteDate from codetable where Code like '%" + code + "%' and CodeName like '%" + codeName + "%'";
                 }
                 if (sort != "" && codeName != "" && code != "")
                 {
@@ -742,9 +742,9 @@ namespace Degree_Logic
                 {
                     strSql = "select ID ,Code ,CodeName , Description , CodeSort ,WriteDate from codetable where CodeName='" + codeName + "'";
                 }
-                if (sort != "" && codeName != "" && code == "")
+                if (code != "" && codeName != "" && sort == "")
                 {
-                    strSql = "select ID ,Code ,CodeName , Description , CodeSort ,WriteDate from codetable where CodeSort='" + sort + "'and CodeName='" + codeName + "'";
+                    strSql = "select ID ,Code ,CodeName , Description , CodeSort ,WriteDate from codetable where Code='" + code + "' and CodeName='" + codeName + "'";
                 }
                 if (sort != "" && codeName != "" && code != "")
                 {

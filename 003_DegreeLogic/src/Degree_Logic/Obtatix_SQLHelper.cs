@@ -545,7 +545,7 @@ namespace Degree_Logic
                 int command;
                 MySqlCommand mySqlcommand = BuildIntCommand(myConn, storedProcName, parameters);
                 rowsAffected = mySqlcommand.ExecuteNonQuery();
-                command = (int)mySqlcommand.Parameters["ReturnValue"].Value;
+                command = Convert.ToInt32(mySqlcommand.Parameters["Input"].Value);//BuildIntCommand加入的状态参数；MySQL的存储过程不设返回值，为0
                 myConn.Close();
                 return command;
             }

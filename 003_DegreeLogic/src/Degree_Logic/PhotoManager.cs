@@ -209,7 +209,7 @@ namespace Degree_Logic
 			System.IO.Stream sm=sr.BaseStream;
 			try
 			{
-				return System.Drawing.Image.FromStream(sm);
+				return new System.Drawing.Bitmap(System.Drawing.Image.FromStream(sm));//复制一份，流关闭后仍可使用
 			}
 			catch
 			{

@@ -294,7 +294,7 @@ namespace Degree_Logic
                 MessageBox.Show("错误:" + ex.Message);
             }
             //返回给调用者
-            return unRarPatch;
+            return "";
         }
     }
 }

@@ -3728,9 +3728,9 @@ namespace Degree_Logic
                                     {
                                         if (ISUnit && ISYear)
                                         {
-                                            Ckout.DeleteInfo(0, doctor.Name, doctor.IdentityID);
                                             if (manager.AddDoctorInfo(doctor, 1))
                                             {
+                                                Ckout.DeleteInfo(0, doctor.Name, doctor.IdentityID, Ckout.GetMaxID(0));
 
                                                 Num++;
                                             }
@@ -3773,9 +3773,9 @@ namespace Degree_Logic
                                     {
                                         if (ISUnit && ISYear)
                                         {
-                                            Ckout.DeleteInfo(1, mo.Name, mo.IdentityID);
                                             if (manager.AddMaster(mo, 1))
                                             {
+                                                Ckout.DeleteInfo(1, mo.Name, mo.IdentityID, Ckout.GetMaxID(1));
                                                 Num++;
                                             }
                                             else
@@ -3817,9 +3817,9 @@ namespace Degree_Logic
                                     {
                                         if (ISUnit && ISYear)
                                         {
-                                            Ckout.DeleteInfo(2, d.Name, d.IdentityID);
                                             if (manager.AddTogerDoctor(d, 1))
                                             {
+                                                Ckout.DeleteInfo(2, d.Name, d.IdentityID, Ckout.GetMaxID(2));
                                                 Num++;
                                             }
                                             else
@@ -3861,9 +3861,9 @@ namespace Degree_Logic
                                     {
                                         if (ISUnit && ISYear)
                                         {
-                                            Ckout.DeleteInfo(3, cm.Name, cm.IdentityID);
                                             if (manager.AddTogerMaster(cm, 1))
                                             {
+                                                Ckout.DeleteInfo(3, cm.Name, cm.IdentityID, Ckout.GetMaxID(3));
                                                 Num++;
                                             }
                                             else
@@ -3905,9 +3905,9 @@ namespace Degree_Logic
                                     {
                                         if (ISUnit && ISYear)
                                         {
-                                            Ckout.DeleteInfo(4, sd.Name, sd.IdentityID);
                                             if (manager.AddSpecDoctor(sd, 1))
                                             {
+                                                Ckout.DeleteInfo(4, sd.Name, sd.IdentityID, Ckout.GetMaxID(4));
                                                 Num++;
                                             }
                                             else
@@ -3949,9 +3949,9 @@ namespace Degree_Logic
                                     {
                                         if (ISUnit && ISYear)
                                         {
-                                            Ckout.DeleteInfo(5, master.Name, master.IdentityID);
                                             if (manager.AddSpecMaster(master, 1))
                                             {
+                                                Ckout.DeleteInfo(5, master.Name, master.IdentityID, Ckout.GetMaxID(5));
 
                                                 Num++;
                                             }
@@ -3995,9 +3995,9 @@ namespace Degree_Logic
                                     {
                                         if (ISUnit && ISYear)
                                         {
-                                            Ckout.DeleteInfo(6, teacher.Name, teacher.IdentityID);
                                             if (manager.AddTeacherMaster(teacher, 1))
                                             {
+                                                Ckout.DeleteInfo(6, teacher.Name, teacher.IdentityID, Ckout.GetMaxID(6));
 
                                                 Num++;
                                             }
@@ -4041,9 +4041,9 @@ namespace Degree_Logic
                                     {
                                         if (ISUnit && ISYear)
                                         {
-                                            Ckout.DeleteInfoScholar(7, xue.Name, xue.IdentityID, xue.specialtyCode);
                                             if (manager.AddScholar(xue, 1))
                                             {
+                                                Ckout.DeleteInfoScholar(7, xue.Name, xue.IdentityID, xue.specialtyCode, Ckout.GetMaxID(7));
 
                                                 Num++;
                                             }

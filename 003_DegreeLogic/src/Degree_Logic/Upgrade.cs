@@ -69,9 +69,10 @@ namespace Degree_Logic {
                 return false;
             }
             if (this.Edition()) {
-                this.helper.ExecDataWork("delete from codetable");
                 DataTable table = this.ReadXml();
+                string last = this.helper.GetSingle("select ifnull(max(ID),0) from codetable").ToString();//原有代码在全部新代码加入后才删除
                 pbar.Maximum = table.Rows.Count;
+                try {
                 for (int i = 0; i < table.Rows.Count; i++) {
                     pbar.Value = i + 1;
                     this.model = new Degree_Model.CodeTable();
@@ -88,8 +89,16 @@ namespace Degree_Logic {
                     this.model.Property = table.Rows[i]["property"].ToString();
                     this.model.ProvinceCode = table.Rows[i]["provinceCode"].ToString();
                     this.model.Province = table.Rows[i]["province"].ToString();
-                    this.AddCodetable(this.model);
+                    if (!this.AddCodetable(this.model)) {
+                        throw new Exception(Obtatix_SQLHelper.ErrMsg);
+                    }
                 }
+                } catch (Exception exception) {
+                    this.helper.ExecDataWork("delete from codetable where ID > " + last);
+                    this.msg = "代码库升级失败:" + exception.Message;
+                    return false;
+                }
+                this.helper.ExecDataWork("delete from codetable where ID <= " + last);
                 this.SaveEdition();
                 return true;
             }
@@ -104,7 +113,7 @@ namespace Degree_Logic {
             this.coll.UpdateXML(5, this.version);
         }
 
-        public void AddCodetable(Degree_Model.CodeTable model) {
+        public bool AddCodetable(Degree_Model.CodeTable model) {
             MySql.Data.MySqlClient.MySqlParameter[] pArray = new MySql.Data.MySqlClient.MySqlParameter[] { new MySql.Data.MySqlClient.MySqlParameter("?xcode", MySql.Data.MySqlClient.MySqlDbType.VarChar), new MySql.Data.MySqlClient.MySqlParameter("?xcodename", MySql.Data.MySqlClient.MySqlDbType.VarChar), new MySql.Data.MySqlClient.MySqlParameter("?xdescription", MySql.Data.MySqlClient.MySqlDbType.VarChar), new MySql.Data.MySqlClient.MySqlParameter("?xcodesort", MySql.Data.MySqlClient.MySqlDbType.VarChar), new MySql.Data.MySqlClient.MySqlParameter("?xwritedate", MySql.Data.MySqlClient.MySqlDbType.DateTime), new MySql.Data.MySqlClient.MySqlParameter("?xdepartmentCode", MySql.Data.MySqlClient.MySqlDbType.VarChar), new MySql.Data.MySqlClient.MySqlParameter("?xdepartment", MySql.Data.MySqlClient.MySqlDbType.VarChar), new MySql.Data.MySqlClient.MySqlParameter("?xpropertyCode", MySql.Data.MySqlClient.MySqlDbType.VarChar), new MySql.Data.MySqlClient.MySqlParameter("?xproperty", MySql.Data.MySqlClient.MySqlDbType.VarChar), new MySql.Data.MySqlClient.MySqlParameter("?xprovinceCode", MySql.Data.MySqlClient.MySqlDbType.VarChar), new MySql.Data.MySqlClient.MySqlParameter("?xprovince", MySql.Data.MySqlClient.MySqlDbType.VarChar), new MySql.Data.MySqlClient.MySqlParameter("?xismaster", MySql.Data.MySqlClient.MySqlDbType.Bit), new MySql.Data.MySqlClient.MySqlParameter("?xisarmyschool", MySql.Data.MySqlClient.MySqlDbType.Bit), new MySql.Data.MySqlClient.MySqlParameter("?xis211school", MySql.Data.MySqlClient.MySqlDbType.Bit) };
             pArray[0].Value = model.Code;
             pArray[1].Value = model.Codename;
@@ -120,7 +129,7 @@ namespace Degree_Logic {
             pArray[11].Value = model.Ismaster;
             pArray[12].Value = model.Isarmyschool;
             pArray[13].Value = model.Is211school;
-            this.helper.ExecProcedure("codetable_ADD", pArray);
+            return this.helper.ExecProcedure("codetable_ADD", pArray);
         }
 
         public string Msg {
